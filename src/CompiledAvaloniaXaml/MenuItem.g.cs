@@ -1,0 +1,82 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Data;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Markup.Xaml.Templates;
+
+namespace CompiledAvaloniaXaml
+{
+    internal partial class BaseDarkTheme
+    {
+        private class MenuItemSubmenuTemplate
+        {
+            public static object Build(IServiceProvider serviceProvider)
+            {
+                var nameScope = serviceProvider?.GetService(typeof(INameScope)) as INameScope ?? new NameScope();
+
+                var root = new Border();
+                root.Name = "root";
+                nameScope.Register("root", root);
+                AvaloniaObjectExtensions.Bind(root, Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                AvaloniaObjectExtensions.Bind(root, Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
+                AvaloniaObjectExtensions.Bind(root, Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
+
+                var panel = new Panel();
+                root.Child = panel;
+
+                var headerPresenter = new ContentPresenter();
+                panel.Children.Add(headerPresenter);
+                headerPresenter.Name = "PART_HeaderPresenter";
+                nameScope.Register("PART_HeaderPresenter", headerPresenter);
+                AvaloniaObjectExtensions.Bind(headerPresenter, ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty));
+                AvaloniaObjectExtensions.Bind(headerPresenter, Layoutable.MarginProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                headerPresenter.DataTemplates.Add(new DataTemplate
+                {
+                    DataType = typeof(string),
+                    Content = new Func<IServiceProvider, object>(AccessTextTemplate.Build)
+                });
+
+                var popup = new Popup();
+                panel.Children.Add(popup);
+                popup.Name = "PART_Popup";
+                nameScope.Register("PART_Popup", popup);
+                AvaloniaObjectExtensions.Bind(popup, Popup.IsOpenProperty, new TemplateBinding(MenuItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
+                popup.StaysOpen = true;
+
+                var popupBorder = new Border();
+                popup.Child = popupBorder;
+                popupBorder.Bind(Border.BackgroundProperty, new DynamicResourceExtension("ThemeBackgroundLowBrush"));
+                popupBorder.Bind(Border.BorderBrushProperty, new DynamicResourceExtension("ThemeBorderLowBrush"));
+                popupBorder.BorderThickness = Thickness.Parse("1");
+
+                var scrollViewer = new ScrollViewer();
+                popupBorder.Child = scrollViewer;
+
+                var itemsPresenter = new ItemsPresenter();
+                scrollViewer.Content = itemsPresenter;
+                itemsPresenter.Name = "PART_ItemsPresenter";
+                nameScope.Register("PART_ItemsPresenter", itemsPresenter);
+                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
+                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
+                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                itemsPresenter.Margin = Thickness.Parse("2");
+
+                return root;
+            }
+
+            internal class AccessTextTemplate
+            {
+                public static object Build(IServiceProvider serviceProvider)
+                {
+                    var accessText = new AccessText();
+                    accessText.Bind(TextBlock.TextProperty, new Binding());
+                    return accessText;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Diagnostics.CodeAnalysis;
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+
+namespace ModMyFactoryGUI.Controls.Icons
+{
+    /// <summary>
+    /// Interaction logic for MissingIcon.xaml
+    /// </summary>
+    internal class MissingIcon : UserControl
+    {
+        [SuppressMessage("ReSharper", "VirtualMemberCallInConstructor")]
+        public MissingIcon()
+        {
+            // Loading the XAML builds the icon's paths; without this call the control stays empty
+            // and draws nothing.
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            AvaloniaXamlLoader.Load(this);
+        }
+    }
+}
