@@ -25,7 +25,7 @@ namespace ModMyFactoryGUI.Views
             if (Program.Settings.Get("window_maximized", false)) WindowState = Avalonia.Controls.WindowState.Maximized;
         }
 
-        protected override void OnClosing(CancelEventArgs e)
+        protected override void OnClosing(Avalonia.Controls.WindowClosingEventArgs e)
         {
             base.OnClosing(e);
             // Written on every closing attempt, including cancelled ones.

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reactive.Linq;
+using System.Text.Json;
+
+namespace ModMyFactoryGUI.Localization
+{
+    /// <summary>
+    /// Reads the language files in lang/ beside the executable and hands out their texts.
+    /// </summary>
+    static class LocaleManager
+    {
+        public const string DefaultCulture = "en";
+
+        static Dictionary<string, string> _default;
+        static Dictionary<string, string> _current;
+
+        /// <summary>
+        /// Raised after the current language changed.
+        /// </summary>
+        public static event EventHandler CultureChanged;
+
+        public static string LanguageDirectory => Path.Combine(AppContext.BaseDirectory, "lang");
+
+        public static string CurrentCulture { get; private set; } = DefaultCulture;
+
+        static Dictionary<string, string> Load(string culture)
+        {
+            var path = Path.Combine(LanguageDirectory, culture + ".json");
+            if (!File.Exists(path)) return new Dictionary<string, string>();
+            return JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path));
+        }
+
+        /// <summary>
+        /// The text of a key in the current language, else in English, else the key itself.
+        /// </summary>
+        public static string GetText(string key)
+        {
+            _default ??= Load(DefaultCulture);
+            _current ??= _default;
+            if (key is null) return null;
+            if (_current.TryGetValue(key, out var text) || _default.TryGetValue(key, out text)) return text;
+            return key;
+        }
+
+        public static void SetCulture(string culture)
+        {
+            _default ??= Load(DefaultCulture);
+            _current = culture == DefaultCulture ? _default : Load(culture);
+            CurrentCulture = culture;
+            CultureChanged?.Invoke(null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The text of a key, anew each time the language changes.
+        /// </summary>
+        public static IObservable<string> Observe(string key)
+            => Observable.FromEventPattern(h => CultureChanged += h, h => CultureChanged -= h)
+                .Select(_ => GetText(key))
+                .StartWith(GetText(key));
+    }
+}

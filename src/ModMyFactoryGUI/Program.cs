@@ -1,0 +1,33 @@
+using Avalonia;
+using Avalonia.ReactiveUI;
+using System;
+using System.IO;
+
+namespace ModMyFactoryGUI
+{
+    /// <summary>
+    /// The program's entry point.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// The folder that holds the settings and the program's data.
+        /// </summary>
+        public static string DataDirectory { get; set; } =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ModMyFactoryGUI");
+
+        public static SettingManager Settings { get; set; } = new SettingManager(null);
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Settings = new SettingManager(Path.Combine(DataDirectory, "settings.json"));
+            int result = BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
+            Settings.Save();
+            return result;
+        }
+
+        public static AppBuilder BuildAvaloniaApp()
+            => AppBuilder.Configure<App>().UsePlatformDetect().LogToTrace().UseReactiveUI();
+    }
+}

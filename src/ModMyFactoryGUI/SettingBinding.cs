@@ -1,0 +1,57 @@
+using Avalonia;
+using Avalonia.Data;
+using Avalonia.Markup.Xaml;
+using System;
+using System.ComponentModel;
+
+namespace ModMyFactoryGUI
+{
+    /// <summary>
+    /// Binds a property to a setting of <see cref="Program.Settings"/>.
+    /// </summary>
+    class SettingBinding : MarkupExtension
+    {
+        public SettingBinding(string key)
+        {
+            Key = key;
+        }
+
+        public string Key { get; set; }
+
+        public BindingMode Mode { get; set; } = BindingMode.TwoWay;
+
+        public override object ProvideValue(IServiceProvider serviceProvider)
+        {
+            var target = serviceProvider.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget;
+            var type = (target?.TargetProperty as AvaloniaProperty)?.PropertyType ?? typeof(object);
+            return new Binding(nameof(SettingSource.Value)) { Source = new SettingSource(Key, type), Mode = Mode };
+        }
+
+        /// <summary>
+        /// One setting as a bindable value.
+        /// </summary>
+        class SettingSource : INotifyPropertyChanged
+        {
+            readonly string _key;
+            readonly Type _type;
+
+            public SettingSource(string key, Type type)
+            {
+                _key = key;
+                _type = type;
+            }
+
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            public object Value
+            {
+                get => Program.Settings.Get(_key, _type, null);
+                set
+                {
+                    Program.Settings.Set(_key, _type, value);
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Value)));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ModMyFactoryGUI.ViewModels
+{
+    /// <summary>
+    /// One Factorio installation.
+    /// </summary>
+    class FactorioInstanceViewModel : ViewModelBase
+    {
+        public string Name { get; set; }
+
+        public string Version { get; set; }
+    }
+}

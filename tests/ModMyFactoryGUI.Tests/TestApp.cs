@@ -1,0 +1,17 @@
+using Avalonia;
+using Avalonia.Headless;
+using Avalonia.ReactiveUI;
+
+[assembly: AvaloniaTestApplication(typeof(ModMyFactoryGUI.Tests.TestApp))]
+
+namespace ModMyFactoryGUI.Tests
+{
+    /// <summary>
+    /// Starts the program's own App on Avalonia's headless platform for the tests.
+    /// </summary>
+    public static class TestApp
+    {
+        public static AppBuilder BuildAvaloniaApp()
+            => AppBuilder.Configure<App>().UseHeadless(new AvaloniaHeadlessPlatformOptions()).UseReactiveUI();
+    }
+}
