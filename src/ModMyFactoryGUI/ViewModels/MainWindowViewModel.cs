@@ -1,3 +1,4 @@
+using ModMyFactoryGUI.Mods;
 using ReactiveUI;
 
 namespace ModMyFactoryGUI.ViewModels
@@ -10,13 +11,25 @@ namespace ModMyFactoryGUI.ViewModels
         FactorioInstanceViewModel _selectedFactorioInstance;
         object _selectedTab;
 
-        public ManagerViewModel ManagerViewModel { get; } = new ManagerViewModel();
+        public MainWindowViewModel()
+        {
+            Library = ModLibrary.Load();
+            ManagerViewModel = new ManagerViewModel(Library);
+            ExportViewModel = new ExportViewModel(Library.Modpacks);
+        }
+
+        /// <summary>
+        /// The installed mods and the modpacks, read at start.
+        /// </summary>
+        public ModLibrary Library { get; }
+
+        public ManagerViewModel ManagerViewModel { get; }
 
         public OnlineModsViewModel OnlineModsViewModel { get; } = new OnlineModsViewModel();
 
         public FactorioViewModel FactorioViewModel { get; } = new FactorioViewModel();
 
-        public ExportViewModel ExportViewModel { get; } = new ExportViewModel();
+        public ExportViewModel ExportViewModel { get; }
 
         public SettingsViewModel SettingsViewModel { get; } = new SettingsViewModel();
 

@@ -1,20 +1,23 @@
+using ModMyFactoryGUI.Mods;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace ModMyFactoryGUI.ViewModels
 {
     /// <summary>
     /// A mod of a modpack in the Export tab.
     /// </summary>
-    class ModExportViewModel : ViewModelBase
+    class ModExportViewModel : ExportOptionsViewModel
     {
-        public string DisplayName { get; set; }
+        public ModExportViewModel(Mod mod)
+        {
+            Mod = mod;
+        }
 
-        public bool UseLatestVersion { get; set; }
+        public Mod Mod { get; }
 
-        public bool UseFactorioVersion { get; set; }
+        public string DisplayName => Mod.Title;
 
-        public bool UseSpecificVersion { get; set; }
-
-        public bool IncludeFile { get; set; }
-
-        public bool DownloadNewer { get; set; }
+        protected override IEnumerable<ExportOptionsViewModel> Children => Enumerable.Empty<ExportOptionsViewModel>();
     }
 }

@@ -1,26 +1,34 @@
+using ModMyFactoryGUI.Mods;
+using ReactiveUI;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace ModMyFactoryGUI.ViewModels
 {
     /// <summary>
     /// A modpack in the Export tab.
     /// </summary>
-    class ModpackExportViewModel : ViewModelBase
+    class ModpackExportViewModel : ExportOptionsViewModel
     {
-        public bool IsSelected { get; set; }
+        bool _isSelected;
 
-        public string DisplayName { get; set; }
+        public ModpackExportViewModel(Modpack modpack)
+        {
+            DisplayName = modpack.Name;
+            Mods = new ObservableCollection<ModExportViewModel>(modpack.Mods.Select(m => new ModExportViewModel(m)));
+        }
 
-        public bool UseLatestVersion { get; set; }
+        public bool IsSelected
+        {
+            get => _isSelected;
+            set => this.RaiseAndSetIfChanged(ref _isSelected, value);
+        }
 
-        public bool UseFactorioVersion { get; set; }
+        public string DisplayName { get; }
 
-        public bool UseSpecificVersion { get; set; }
+        public ObservableCollection<ModExportViewModel> Mods { get; }
 
-        public bool IncludeFile { get; set; }
-
-        public bool DownloadNewer { get; set; }
-
-        public ObservableCollection<ModExportViewModel> Mods { get; } = new ObservableCollection<ModExportViewModel>();
+        protected override IEnumerable<ExportOptionsViewModel> Children => Mods;
     }
 }
