@@ -1,5 +1,6 @@
 using Avalonia;
 using Avalonia.ReactiveUI;
+using ModMyFactoryGUI.Localization;
 using System;
 using System.IO;
 
@@ -16,12 +17,15 @@ namespace ModMyFactoryGUI
         public static string DataDirectory { get; set; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ModMyFactoryGUI");
 
+        public const string CultureSetting = "Culture";
+
         public static SettingManager Settings { get; set; } = new SettingManager(null);
 
         [STAThread]
         public static int Main(string[] args)
         {
             Settings = new SettingManager(Path.Combine(DataDirectory, "settings.json"));
+            LocaleManager.SetCulture(Settings.Get(CultureSetting, LocaleManager.DefaultCulture));
             int result = BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
             Settings.Save();
             return result;

@@ -3,6 +3,7 @@ using Avalonia.Headless;
 using Avalonia.ReactiveUI;
 
 [assembly: AvaloniaTestApplication(typeof(ModMyFactoryGUI.Tests.TestApp))]
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ModMyFactoryGUI.Tests
 {

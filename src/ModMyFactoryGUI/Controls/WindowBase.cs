@@ -1,6 +1,10 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Data;
+using Avalonia.VisualTree;
+using ModMyFactoryGUI.Localization;
 using System;
+using System.Linq;
 
 namespace ModMyFactoryGUI.Controls
 {
@@ -29,5 +33,28 @@ namespace ModMyFactoryGUI.Controls
         }
 
         protected override Type StyleKeyOverride => typeof(WindowBase);
+
+        protected override void OnOpened(EventArgs e)
+        {
+            base.OnOpened(e);
+            LocaleManager.CultureChanged += OnCultureChanged;
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            LocaleManager.CultureChanged -= OnCultureChanged;
+            base.OnClosed(e);
+        }
+
+        /// <summary>
+        /// Texts bound through a localizing converter are converted anew in the new language.
+        /// </summary>
+        void OnCultureChanged(object sender, EventArgs e)
+        {
+            foreach (var text in this.GetVisualDescendants().OfType<TextBlock>())
+            {
+                BindingOperations.GetBindingExpressionBase(text, TextBlock.TextProperty)?.UpdateTarget();
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reactive.Linq;
 using System.Text.Json;
 
@@ -24,6 +25,22 @@ namespace ModMyFactoryGUI.Localization
         public static string LanguageDirectory => Path.Combine(AppContext.BaseDirectory, "lang");
 
         public static string CurrentCulture { get; private set; } = DefaultCulture;
+
+        /// <summary>
+        /// The names of the languages that have a file in lang/, English first.
+        /// </summary>
+        public static IReadOnlyList<string> AvailableCultures
+            => Directory.EnumerateFiles(LanguageDirectory, "*.json")
+                .Select(Path.GetFileNameWithoutExtension)
+                .OrderBy(culture => culture != DefaultCulture)
+                .ThenBy(culture => culture)
+                .ToList();
+
+        /// <summary>
+        /// The language's own name, as its file gives it.
+        /// </summary>
+        public static string GetLanguageName(string culture)
+            => Load(culture).TryGetValue("LanguageName", out var name) ? name : culture;
 
         static Dictionary<string, string> Load(string culture)
         {

@@ -1,4 +1,7 @@
+using ModMyFactoryGUI.Localization;
 using ReactiveUI;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ModMyFactoryGUI.ViewModels
 {
@@ -9,6 +12,14 @@ namespace ModMyFactoryGUI.ViewModels
     {
         FactorioInstanceViewModel _selectedFactorioInstance;
         object _selectedTab;
+
+        public MainWindowViewModel()
+        {
+            AvailableCultures = LocaleManager.AvailableCultures.Select(culture => new CultureViewModel(culture, SelectCulture)).ToList();
+            foreach (var culture in AvailableCultures) culture.Selected = culture.Culture == LocaleManager.CurrentCulture;
+        }
+
+        public IReadOnlyList<CultureViewModel> AvailableCultures { get; }
 
         public ManagerViewModel ManagerViewModel { get; } = new ManagerViewModel();
 
@@ -30,6 +41,13 @@ namespace ModMyFactoryGUI.ViewModels
         {
             get => _selectedTab;
             set => this.RaiseAndSetIfChanged(ref _selectedTab, value);
+        }
+
+        void SelectCulture(CultureViewModel selected)
+        {
+            LocaleManager.SetCulture(selected.Culture);
+            Program.Settings.Set(Program.CultureSetting, selected.Culture);
+            foreach (var culture in AvailableCultures) culture.Selected = culture == selected;
         }
 
         public bool IsDownloading => false;

@@ -1,0 +1,62 @@
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.VisualTree;
+using ModMyFactoryGUI.Localization;
+using ModMyFactoryGUI.ViewModels;
+using ModMyFactoryGUI.Views;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace ModMyFactoryGUI.Tests
+{
+    /// <summary>
+    /// The Language menu and the texts of the chosen language.
+    /// </summary>
+    public class LanguageTests
+    {
+        [AvaloniaFact]
+        public void ChoosingGermanChangesTabHeaderAndSetting()
+        {
+            Program.Settings = new SettingManager(null);
+            var viewModel = new MainWindowViewModel();
+            var window = new MainWindow { DataContext = viewModel };
+            window.Show();
+            try
+            {
+                var german = viewModel.AvailableCultures.Single(culture => culture.Culture == "de");
+                german.SelectCommand.Execute(null);
+
+                var texts = window.GetVisualDescendants().OfType<TextBlock>().Select(text => text.Text).ToList();
+                Assert.Contains("Verwaltung", texts);
+                Assert.DoesNotContain("Manager", texts);
+                Assert.Equal("de", Program.Settings.Get<string>(Program.CultureSetting));
+                Assert.True(german.Selected);
+                Assert.False(viewModel.AvailableCultures.Single(culture => culture.Culture == "en").Selected);
+            }
+            finally
+            {
+                window.Close();
+                LocaleManager.SetCulture(LocaleManager.DefaultCulture);
+            }
+        }
+
+        [Fact]
+        public void KeyMissingFromLanguageFallsBackToEnglish()
+        {
+            var path = Path.Combine(LocaleManager.LanguageDirectory, "zz.json");
+            File.WriteAllText(path, "{ \"LanguageName\": \"Test\", \"StartGameButton\": \"Go\" }");
+            try
+            {
+                LocaleManager.SetCulture("zz");
+                Assert.Equal("Go", LocaleManager.GetText("StartGameButton"));
+                Assert.Equal("Export", LocaleManager.GetText("ExportButton"));
+            }
+            finally
+            {
+                File.Delete(path);
+                LocaleManager.SetCulture(LocaleManager.DefaultCulture);
+            }
+        }
+    }
+}
