@@ -1,5 +1,8 @@
+using ModMyFactoryGUI.Localization;
 using ModMyFactoryGUI.Mods;
 using ReactiveUI;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace ModMyFactoryGUI.ViewModels
 {
@@ -16,7 +19,11 @@ namespace ModMyFactoryGUI.ViewModels
             Library = ModLibrary.Load();
             ManagerViewModel = new ManagerViewModel(Library);
             ExportViewModel = new ExportViewModel(Library.Modpacks);
+            AvailableCultures = LocaleManager.AvailableCultures.Select(culture => new CultureViewModel(culture, SelectCulture)).ToList();
+            foreach (var culture in AvailableCultures) culture.Selected = culture.Culture == LocaleManager.CurrentCulture;
         }
+
+        public IReadOnlyList<CultureViewModel> AvailableCultures { get; }
 
         /// <summary>
         /// The installed mods and the modpacks, read at start.
@@ -43,6 +50,13 @@ namespace ModMyFactoryGUI.ViewModels
         {
             get => _selectedTab;
             set => this.RaiseAndSetIfChanged(ref _selectedTab, value);
+        }
+
+        void SelectCulture(CultureViewModel selected)
+        {
+            LocaleManager.SetCulture(selected.Culture);
+            Program.Settings.Set(Program.CultureSetting, selected.Culture);
+            foreach (var culture in AvailableCultures) culture.Selected = culture == selected;
         }
 
         public bool IsDownloading => false;
