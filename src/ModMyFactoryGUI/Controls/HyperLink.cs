@@ -1,5 +1,7 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Input;
+using Avalonia.Markup.Xaml.MarkupExtensions;
 
 namespace ModMyFactoryGUI.Controls
 {
@@ -15,6 +17,30 @@ namespace ModMyFactoryGUI.Controls
         {
             get => GetValue(UrlProperty);
             set => SetValue(UrlProperty, value);
+        }
+
+        public HyperLink()
+        {
+            Cursor = new Cursor(StandardCursorType.Hand);
+            TextDecorations = Avalonia.Media.TextDecorations.Underline;
+            this[!ForegroundProperty] = new DynamicResourceExtension("HyperlinkBrush");
+        }
+
+        protected override void OnPropertyChanged(AvaloniaPropertyChangedEventArgs change)
+        {
+            base.OnPropertyChanged(change);
+            if (change.Property == IsPointerOverProperty)
+                this[!ForegroundProperty] = new DynamicResourceExtension(IsPointerOver ? "HyperlinkHighlightBrush" : "HyperlinkBrush");
+        }
+
+        protected override void OnPointerReleased(PointerReleasedEventArgs e)
+        {
+            base.OnPointerReleased(e);
+            if (e.InitialPressMouseButton == MouseButton.Left && !string.IsNullOrEmpty(Url))
+            {
+                e.Handled = true;
+                WebBrowser.Open(Url);
+            }
         }
     }
 }
