@@ -1,4 +1,9 @@
+using Avalonia;
+using Avalonia.Controls.ApplicationLifetimes;
+using ModMyFactoryGUI.Views;
 using ReactiveUI;
+using System.Threading.Tasks;
+using System.Windows.Input;
 
 namespace ModMyFactoryGUI.ViewModels
 {
@@ -41,5 +46,17 @@ namespace ModMyFactoryGUI.ViewModels
         public bool ShowDownloadQueueLength => false;
 
         public int DownloadQueueLength => 0;
+
+        public ICommand OpenAboutWindowCommand { get; } = ReactiveCommand.CreateFromTask(OpenAboutWindowAsync);
+
+        public ICommand NavigateToUrlCommand { get; } = ReactiveCommand.Create<string>(WebBrowser.Open);
+
+        static Task OpenAboutWindowAsync()
+        {
+            var owner = ((IClassicDesktopStyleApplicationLifetime)Application.Current.ApplicationLifetime).MainWindow;
+            var window = new AboutWindow();
+            window.DataContext = new AboutWindowViewModel(window.Close);
+            return window.ShowDialog(owner);
+        }
     }
 }
