@@ -7,7 +7,6 @@ using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
 {
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
     internal partial class BaseDarkTheme
     {
         public static void PopulateBaseDarkTheme2(IServiceProvider serviceProvider, Style rootObject)
@@ -128,7 +127,7 @@ namespace CompiledAvaloniaXaml
         /// Returns a brush whose colour stays bound to the resource named by colorKey, looked up
         /// from anchor. The brush itself is never given a fixed colour.
         /// </summary>
-        private static SolidColorBrush CreateBaseDarkBrush(IResourceNode anchor, string colorKey)
+        private static SolidColorBrush CreateBaseDarkBrush(IResourceProvider anchor, string colorKey)
         {
             var brush = new SolidColorBrush();
             // The brush follows the colour resource through a binding, so replacing

@@ -49,13 +49,13 @@ namespace CompiledAvaloniaXaml
                 // Border thickness, brush and background follow the templated window through
                 // TemplateBindings, so the theme styles the window and this frame only mirrors it.
                 var bind3 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Primitives.TemplatedControl.BorderThicknessProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl2, global::Avalonia.Controls.Border.BorderThicknessProperty, bind3, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl2, global::Avalonia.Controls.Border.BorderThicknessProperty, bind3, (object)null);
                 var vl3 = vl1;
                 var bind4 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Primitives.TemplatedControl.BorderBrushProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl3, global::Avalonia.Controls.Border.BorderBrushProperty, bind4, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl3, global::Avalonia.Controls.Border.BorderBrushProperty, bind4, (object)null);
                 var vl4 = vl1;
                 var bind5 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl4, global::Avalonia.Controls.Border.BackgroundProperty, bind5, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl4, global::Avalonia.Controls.Border.BackgroundProperty, bind5, (object)null);
                 ((global::Avalonia.Controls.Decorator)vb1).Padding = global::Avalonia.Thickness.Parse("0");
                 var vb3 = vb1;
                 // The VisualLayerManager sits between the border and the content so overlay layers
@@ -63,7 +63,7 @@ namespace CompiledAvaloniaXaml
                 var vb4 = new global::Avalonia.Controls.Primitives.VisualLayerManager();
                 var obj2 = (global::Avalonia.Controls.Primitives.VisualLayerManager)vb4;
                 ((global::System.ComponentModel.ISupportInitialize)vb4).BeginInit();
-                ((global::Avalonia.Controls.Decorator)vb3).Child = (global::Avalonia.Controls.IControl)vb4;
+                ((global::Avalonia.Controls.Decorator)vb3).Child = (global::Avalonia.Controls.Control)vb4;
                 var vb5 = obj2;
                 var obj3 = vb5;
                 ctx.PushParent(obj3);
@@ -72,7 +72,7 @@ namespace CompiledAvaloniaXaml
                 var vb9 = new global::Avalonia.Controls.Grid();
                 var obj4 = (global::Avalonia.Controls.Grid)vb9;
                 ((global::System.ComponentModel.ISupportInitialize)vb9).BeginInit();
-                ((global::Avalonia.Controls.Decorator)vb8).Child = (global::Avalonia.Controls.IControl)vb9;
+                ((global::Avalonia.Controls.Decorator)vb8).Child = (global::Avalonia.Controls.Control)vb9;
                 var vb10 = obj4;
                 var obj5 = (global::Avalonia.Controls.Grid)vb10;
                 ctx.PushParent(obj5);
@@ -89,10 +89,10 @@ namespace CompiledAvaloniaXaml
                 var vb12 = new global::Avalonia.Controls.Grid();
                 var obj6 = (global::Avalonia.Controls.Grid)vb12;
                 ((global::System.ComponentModel.ISupportInitialize)vb12).BeginInit();
-                global::Avalonia.Controls.IControl item1 = vb12;
+                global::Avalonia.Controls.Control item1 = vb12;
                 var Child1 = ((global::Avalonia.Controls.Panel)vl6).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child1).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child1).Add(item1);
                 var vb13 = obj6;
                 var obj7 = (global::Avalonia.Controls.Grid)vb13;
                 ctx.PushParent(obj7);
@@ -116,8 +116,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb15).BeginInit();
                 item1 = vb15;
                 var Child2 = ((global::Avalonia.Controls.Panel)vl8).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child2).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child2).Add(item1);
                 var vb16 = obj8;
                 var obj9 = (global::Avalonia.Controls.Grid)vb16;
                 ctx.PushParent(obj9);
@@ -131,15 +131,15 @@ namespace CompiledAvaloniaXaml
                 // The body repeats the window Background, so the title bar and content are painted
                 // over the full body area.
                 var bind6 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl9, global::Avalonia.Controls.Panel.BackgroundProperty, bind6, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl9, global::Avalonia.Controls.Panel.BackgroundProperty, bind6, (object)null);
                 var vb18 = obj9;
                 var vb19 = new global::Avalonia.Controls.Grid();
                 var obj10 = (global::Avalonia.Controls.Grid)vb19;
                 ((global::System.ComponentModel.ISupportInitialize)vb19).BeginInit();
                 item1 = vb19;
                 var Child3 = ((global::Avalonia.Controls.Panel)vb18).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child3).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child3).Add(item1);
                 var vb20 = obj10;
                 var obj11 = (global::Avalonia.Controls.Grid)vb20;
                 ctx.PushParent(obj11);
@@ -154,8 +154,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb22).BeginInit();
                 item1 = vb22;
                 var Child4 = ((global::Avalonia.Controls.Panel)vl11).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child4).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child4).Add(item1);
                 var vb23 = obj12;
                 var obj13 = (global::Avalonia.Controls.DockPanel)vb23;
                 ctx.PushParent(obj13);
@@ -171,8 +171,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb25).BeginInit();
                 item1 = vb25;
                 var Child5 = ((global::Avalonia.Controls.Panel)vb24).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child5).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child5).Add(item1);
                 var vb26 = obj14;
                 var vl13 = obj14;
                 ((global::Avalonia.StyledElement)vl13).Name = "icon";
@@ -189,8 +189,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb28).BeginInit();
                 item1 = vb28;
                 var Child6 = ((global::Avalonia.Controls.Panel)vb27).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child6).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child6).Add(item1);
                 var vb29 = obj15;
                 var obj16 = (global::Avalonia.Controls.ContentControl)vb29;
                 ctx.PushParent(obj16);
@@ -202,7 +202,7 @@ namespace CompiledAvaloniaXaml
                 // The slot shows whatever the WindowBase puts in TitleBarContent. When that is
                 // null the slot has no content but keeps its 0 margin.
                 var bind7 = new global::Avalonia.Data.TemplateBinding(global::ModMyFactoryGUI.Controls.WindowBase.TitleBarContentProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl14, global::Avalonia.Controls.ContentControl.ContentProperty, bind7, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl14, global::Avalonia.Controls.ContentControl.ContentProperty, bind7, (object)null);
                 ((global::Avalonia.Layout.Layoutable)vb30).Margin = global::Avalonia.Thickness.Parse("0");
                 global::Avalonia.Controls.DockPanel.SetDock((global::Avalonia.Controls.Control)vb30, global::Avalonia.Controls.Dock.Left);
                 // The DynamicResource is resolved against BackgroundProperty while
@@ -215,7 +215,7 @@ namespace CompiledAvaloniaXaml
                 var val1 = set1.ProvideValue((global::System.IServiceProvider)set2);
                 ctx.ProvideTargetProperty = null;
                 var bind8 = val1;
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vb30, global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty, bind8, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vb30, global::Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty, bind8, (object)null);
                 ctx.PopParent();
                 ((global::System.ComponentModel.ISupportInitialize)vb29).EndInit();
                 var vb31 = vl12;
@@ -224,8 +224,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb32).BeginInit();
                 item1 = vb32;
                 var Child7 = ((global::Avalonia.Controls.Panel)vb31).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child7).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child7).Add(item1);
                 var vb33 = obj17;
                 var obj18 = (global::Avalonia.Controls.Grid)vb33;
                 // The caption buttons dock right. They must be added before the title text,
@@ -241,8 +241,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb35).BeginInit();
                 item1 = vb35;
                 var Child8 = ((global::Avalonia.Controls.Panel)vl16).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child8).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child8).Add(item1);
                 var vl17 = obj19;
                 obj19.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
                 var vb36 = vl17;
@@ -253,8 +253,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb37).BeginInit();
                 item1 = vb37;
                 var Child9 = ((global::Avalonia.Controls.Panel)vl19).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child9).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child9).Add(item1);
                 var vb38 = obj20;
                 var vl20 = obj20;
                 ((global::Avalonia.StyledElement)vl20).Name = "minimiseButton";
@@ -267,8 +267,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb40).BeginInit();
                 item1 = vb40;
                 var Child10 = ((global::Avalonia.Controls.Panel)vb39).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child10).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child10).Add(item1);
                 var vb41 = obj21;
                 var vl21 = obj21;
                 ((global::Avalonia.StyledElement)vl21).Name = "restoreButton";
@@ -281,8 +281,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb43).BeginInit();
                 item1 = vb43;
                 var Child11 = ((global::Avalonia.Controls.Panel)vb42).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child11).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child11).Add(item1);
                 var vb44 = obj22;
                 var vl22 = obj22;
                 ((global::Avalonia.StyledElement)vl22).Name = "closeButton";
@@ -297,8 +297,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb46).BeginInit();
                 item1 = vb46;
                 var Child12 = ((global::Avalonia.Controls.Panel)vb45).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child12).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child12).Add(item1);
                 var vb47 = obj23;
                 var obj24 = (global::Avalonia.Controls.TextBlock)vb47;
                 ctx.PushParent(obj24);
@@ -307,10 +307,10 @@ namespace CompiledAvaloniaXaml
                 // The text binds to Window.Title through a TemplateBinding. The templated control
                 // must therefore derive from Window, or the text stays unset.
                 var bind9 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Window.TitleProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl24, global::Avalonia.Controls.TextBlock.TextProperty, bind9, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl24, global::Avalonia.Controls.TextBlock.TextProperty, bind9, (object)null);
                 var vl25 = vl23;
                 var bind10 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl25, global::Avalonia.Controls.TextBlock.ForegroundProperty, bind10, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl25, global::Avalonia.Controls.TextBlock.ForegroundProperty, bind10, (object)null);
                 ((global::Avalonia.Layout.Layoutable)vl23).Margin = global::Avalonia.Thickness.Parse("3,-1,10,0");
                 // The title is the last DockPanel child, so it fills the remaining space. Its Dock
                 // value is then ignored and the alignments below place it within that space.
@@ -321,7 +321,7 @@ namespace CompiledAvaloniaXaml
                 // The title is shown only while the window's HasClientDecorations is true, so with
                 // system decorations the text is not drawn twice.
                 var bind11 = new global::Avalonia.Data.TemplateBinding(global::ModMyFactoryGUI.Controls.WindowBase.HasClientDecorationsProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl26, global::Avalonia.Visual.IsVisibleProperty, bind11, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl26, global::Avalonia.Visual.IsVisibleProperty, bind11, (object)null);
                 // The font size comes from a DynamicResource, so a FontSizeMedium change in the
                 // resource dictionaries takes effect without rebuilding the template.
                 var set3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension((object)"FontSizeMedium");
@@ -330,7 +330,7 @@ namespace CompiledAvaloniaXaml
                 var val2 = set3.ProvideValue((global::System.IServiceProvider)set4);
                 ctx.ProvideTargetProperty = null;
                 var bind12 = val2;
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vl23, global::Avalonia.Controls.TextBlock.FontSizeProperty, bind12, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl23, global::Avalonia.Controls.TextBlock.FontSizeProperty, bind12, (object)null);
                 ctx.PopParent();
                 ((global::System.ComponentModel.ISupportInitialize)vb47).EndInit();
                 ctx.PopParent();
@@ -341,8 +341,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb49).BeginInit();
                 item1 = vb49;
                 var Child13 = ((global::Avalonia.Controls.Panel)vb48).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child13).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child13).Add(item1);
                 var vb50 = obj25;
                 var obj26 = (global::Avalonia.Controls.Grid)vb50;
                 // Row 1 of the body grid holds the window content below the title bar.
@@ -354,8 +354,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb52).BeginInit();
                 item1 = vb52;
                 var Child14 = ((global::Avalonia.Controls.Panel)vl27).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child14).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child14).Add(item1);
                 var vb53 = obj27;
                 var vb54 = vb53;
                 var vl28 = obj27;
@@ -363,7 +363,7 @@ namespace CompiledAvaloniaXaml
 				rootObject = vl28;
 				ctx.AvaloniaNameScope.Register("PART_ContentPresenter", rootObject);
                 var bind13 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.ContentControl.ContentProperty).ProvideValue();
-                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.IAvaloniaObject)vb54, global::Avalonia.Controls.Presenters.ContentPresenter.ContentProperty, bind13, (object)null);
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vb54, global::Avalonia.Controls.Presenters.ContentPresenter.ContentProperty, bind13, (object)null);
                 ((global::Avalonia.Layout.Layoutable)vb54).Margin = global::Avalonia.Thickness.Parse("0");
                 ((global::System.ComponentModel.ISupportInitialize)vl28).EndInit();
                 ((global::System.ComponentModel.ISupportInitialize)vb51).EndInit();
@@ -377,8 +377,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb56).BeginInit();
                 item1 = vb56;
                 var Child15 = ((global::Avalonia.Controls.Panel)vb55).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child15).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child15).Add(item1);
                 var vb57 = obj28;
                 var obj29 = (global::Avalonia.Controls.Grid)vb57;
                 ctx.PushParent(obj29);
@@ -400,8 +400,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb59).BeginInit();
                 item1 = vb59;
                 var Child16 = ((global::Avalonia.Controls.Panel)vb58).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child16).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child16).Add(item1);
                 var vb60 = obj30;
                 var obj31 = (global::Avalonia.Controls.Grid)vb60;
                 ctx.PushParent(obj31);
@@ -426,8 +426,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb62).BeginInit();
                 item1 = vb62;
                 var Child17 = ((global::Avalonia.Controls.Panel)vb61).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child17).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child17).Add(item1);
                 var vb63 = obj32;
                 var obj33 = (global::Avalonia.Controls.Grid)vb63;
                 ctx.PushParent(obj33);
@@ -448,8 +448,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb65).BeginInit();
                 item1 = vb65;
                 var Child18 = ((global::Avalonia.Controls.Panel)vb64).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child18).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child18).Add(item1);
                 var vb66 = obj34;
                 var obj35 = (global::Avalonia.Controls.Grid)vb66;
                 ctx.PushParent(obj35);
@@ -473,8 +473,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb68).BeginInit();
                 item1 = vb68;
                 var Child19 = ((global::Avalonia.Controls.Panel)vb67).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child19).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child19).Add(item1);
                 var vb69 = obj36;
                 var obj37 = (global::Avalonia.Controls.Grid)vb69;
                 ctx.PushParent(obj37);
@@ -498,8 +498,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb71).BeginInit();
                 item1 = vb71;
                 var Child20 = ((global::Avalonia.Controls.Panel)vb70).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child20).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child20).Add(item1);
                 var vb72 = obj38;
                 var obj39 = (global::Avalonia.Controls.Grid)vb72;
                 ctx.PushParent(obj39);
@@ -523,8 +523,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb74).BeginInit();
                 item1 = vb74;
                 var Child21 = ((global::Avalonia.Controls.Panel)vb73).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child21).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child21).Add(item1);
                 var vb75 = obj40;
                 var obj41 = (global::Avalonia.Controls.Grid)vb75;
                 ctx.PushParent(obj41);
@@ -547,8 +547,8 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb77).BeginInit();
                 item1 = vb77;
                 var Child22 = ((global::Avalonia.Controls.Panel)vb76).Children;
-                item1 = (global::Avalonia.Controls.IControl)(object)item1;
-                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.IControl>)(object)Child22).Add(item1);
+                item1 = (global::Avalonia.Controls.Control)(object)item1;
+                ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child22).Add(item1);
                 var vb78 = obj42;
                 var obj43 = (global::Avalonia.Controls.Grid)vb78;
                 ctx.PushParent(obj43);

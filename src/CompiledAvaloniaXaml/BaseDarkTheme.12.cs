@@ -10,7 +10,6 @@ using ModMyFactoryGUI.Controls;
 
 namespace CompiledAvaloniaXaml
 {
-    [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class BaseDarkTheme
     {
         private class LoadingIndicatorTemplate

@@ -102,7 +102,7 @@ namespace CompiledAvaloniaXaml
             /// <summary>
             /// Binds one target property to a TextBox property through a template binding.
             /// </summary>
-            private static void BindTemplate(IAvaloniaObject target, AvaloniaProperty property, AvaloniaProperty source)
+            private static void BindTemplate(AvaloniaObject target, AvaloniaProperty property, AvaloniaProperty source)
             {
                 target.Bind(property, new TemplateBinding(source).ProvideValue());
             }

@@ -54,9 +54,7 @@ namespace CompiledAvaloniaXaml
                 root.Child = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 context.AvaloniaNameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
                 // Continue lets Tab move through the items and then on past the strip, instead of
                 // cycling or stopping at its ends.
                 KeyboardNavigation.SetTabNavigation(itemsPresenter, KeyboardNavigationMode.Continue);
@@ -231,10 +229,10 @@ namespace CompiledAvaloniaXaml
                 context.AvaloniaNameScope.Register("PART_Popup", popup);
                 // The submenu opens to the right of the item, so nested submenus step further
                 // right.
-                popup.PlacementMode = PlacementMode.Right;
-                // With StaysOpen, a click outside does not close the submenu. Closing goes through
+                popup.Placement = PlacementMode.Right;
+                // Without light dismiss, a click outside does not close the submenu. Closing goes through
                 // IsSubMenuOpen.
-                popup.StaysOpen = true;
+                popup.IsLightDismissEnabled = false;
                 // TwoWay, so when the popup opens or closes itself, the new state is written back
                 // to IsSubMenuOpen and the two never disagree.
                 popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
@@ -273,9 +271,7 @@ namespace CompiledAvaloniaXaml
                 scrollViewer.Content = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 context.AvaloniaNameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
                 // This 2 margin keeps nested items clear of the popup's 1-wide border.
                 itemsPresenter.Margin = Thickness.Parse("2");
                 ((System.ComponentModel.ISupportInitialize)itemsPresenter).EndInit();

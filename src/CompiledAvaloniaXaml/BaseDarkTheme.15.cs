@@ -10,6 +10,7 @@ using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Media;
 using Avalonia.Styling;
 using ModMyFactoryGUI.Controls;
+using WindowBase = ModMyFactoryGUI.Controls.WindowBase;
 
 namespace CompiledAvaloniaXaml
 {

@@ -92,7 +92,7 @@ namespace CompiledAvaloniaXaml
             textBoxStyle.Setters.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = Thickness.Parse("4,1") });
 
             var templateSetter = new Setter { Property = TemplatedControl.TemplateProperty };
-            templateSetter.Value = CreateStyleTemplate(context, templateSetter, TextBoxTemplateBuilder.Build);
+            templateSetter.Value = CreateStyleTemplate(context, templateSetter, TextBoxStyleBuilder.Build);
             textBoxStyle.Setters.Add(templateSetter);
 
             context.PopParent();
@@ -176,7 +176,7 @@ namespace CompiledAvaloniaXaml
             toolbarStyle.Setters.Add(new Setter
             {
                 Property = TemplatedControl.TemplateProperty,
-                Value = new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ToolbarTemplateBuilder.Build, context) }
+                Value = new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ToolbarBuilder.Build, context) }
             });
             rootStyles.Add(toolbarStyle);
 
@@ -227,7 +227,7 @@ namespace CompiledAvaloniaXaml
             context.PushParent(tipSetter);
             // The tooltip binds to the item's own Header, so it follows header changes; a null
             // header yields no tip text.
-            var headerBinding = new BindingExtension("Header");
+            var headerBinding = new ReflectionBindingExtension("Header");
             headerBinding.RelativeSource = new RelativeSource(RelativeSourceMode.Self);
             context.ProvideTargetProperty = "Value";
             tipSetter.Value = headerBinding.ProvideValue(context);

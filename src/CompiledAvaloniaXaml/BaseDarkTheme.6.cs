@@ -50,7 +50,7 @@ namespace CompiledAvaloniaXaml
                         objCast38.Value = binding;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast42 = obj39;
+                    global::Avalonia.Styling.SetterBase objCast42 = obj39;
                     objCast37.Setters.Add(objCast42);
                 }
                 {
@@ -66,7 +66,7 @@ namespace CompiledAvaloniaXaml
                         objCast45.Value = binding;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast49 = obj46;
+                    global::Avalonia.Styling.SetterBase objCast49 = obj46;
                     objCast37.Setters.Add(objCast49);
                 }
                 {
@@ -82,7 +82,7 @@ namespace CompiledAvaloniaXaml
                         objCast52.Value = binding;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast56 = obj53;
+                    global::Avalonia.Styling.SetterBase objCast56 = obj53;
                     objCast37.Setters.Add(objCast56);
                 }
                 {
@@ -98,7 +98,7 @@ namespace CompiledAvaloniaXaml
                         objCast59.Value = binding;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast63 = obj60;
+                    global::Avalonia.Styling.SetterBase objCast63 = obj60;
                     objCast37.Setters.Add(objCast63);
                 }
                 {
@@ -124,7 +124,7 @@ namespace CompiledAvaloniaXaml
                         objCast68.Value = objCast75;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast69 = obj69;
+                    global::Avalonia.Styling.SetterBase objCast69 = obj69;
                     objCast37.Setters.Add(objCast69);
                 }
                 context.PopParent();
@@ -158,7 +158,7 @@ namespace CompiledAvaloniaXaml
                         objCast81.Value = objCast88;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast82 = obj82;
+                    global::Avalonia.Styling.SetterBase objCast82 = obj82;
                     objCast80.Setters.Add(objCast82);
                 }
                 context.PopParent();
@@ -188,7 +188,7 @@ namespace CompiledAvaloniaXaml
                         objCast94.Value = objCast101;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast95 = obj95;
+                    global::Avalonia.Styling.SetterBase objCast95 = obj95;
                     objCast93.Setters.Add(objCast95);
                 }
                 context.PopParent();
@@ -220,7 +220,7 @@ namespace CompiledAvaloniaXaml
                         objCast107.Value = objCast114;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast108 = obj108;
+                    global::Avalonia.Styling.SetterBase objCast108 = obj108;
                     objCast106.Setters.Add(objCast108);
                 }
                 context.PopParent();
@@ -249,7 +249,7 @@ namespace CompiledAvaloniaXaml
                         objCast120.Value = objCast127;
                     }
                     context.PopParent();
-                    global::Avalonia.Styling.ISetter objCast121 = obj121;
+                    global::Avalonia.Styling.SetterBase objCast121 = obj121;
                     objCast119.Setters.Add(objCast121);
                 }
                 context.PopParent();

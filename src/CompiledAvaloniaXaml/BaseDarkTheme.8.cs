@@ -8,7 +8,6 @@ using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
 {
-    [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class BaseDarkTheme
     {
         /// <summary>

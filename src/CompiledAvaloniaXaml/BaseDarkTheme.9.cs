@@ -35,7 +35,7 @@ namespace CompiledAvaloniaXaml
                 return presenter;
             }
 
-            static private void BindToTemplate(global::Avalonia.IAvaloniaObject target, global::Avalonia.AvaloniaProperty targetProperty, global::Avalonia.AvaloniaProperty templateProperty)
+            static private void BindToTemplate(global::Avalonia.AvaloniaObject target, global::Avalonia.AvaloniaProperty targetProperty, global::Avalonia.AvaloniaProperty templateProperty)
             {
                 // A TemplateBinding reads from the templated parent, so each presenter property
                 // follows the combo-box item's own value rather than a fixed one.

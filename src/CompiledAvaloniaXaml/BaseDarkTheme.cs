@@ -12,6 +12,7 @@ using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Media;
 using Avalonia.Styling;
 using ModMyFactoryGUI.Controls;
+using WindowBase = ModMyFactoryGUI.Controls.WindowBase;
 
 namespace CompiledAvaloniaXaml
 {

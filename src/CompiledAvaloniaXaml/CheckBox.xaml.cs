@@ -8,7 +8,6 @@ using Avalonia.Data.Converters;
 using Avalonia.Animation;
 using Avalonia.Animation.Easings;
 using Avalonia.Controls;
-using Avalonia.Controls.Html;
 using Avalonia.Controls.Notifications;
 using Avalonia.Media;
 using Avalonia.Styling;
@@ -63,9 +62,9 @@ namespace CompiledAvaloniaXaml
         }
         var objb = (Avalonia.Controls.Border)(new global::Avalonia.Controls.Border()); 
         ((global::System.ComponentModel.ISupportInitialize)(objb)).BeginInit();
-        var obj1 = (IControl)objb;
-        obj1 = (IControl)(obj1);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj1);
+        var obj1 = (Control)objb;
+        obj1 = (Control)(obj1);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj1);
         { var parent = objb;
         ctx.PushParent(parent);    { var prop2 = "border";
         objb.Name = prop2;
@@ -99,7 +98,7 @@ namespace CompiledAvaloniaXaml
         { var parent0 = objb;        var prop9 = new global::Avalonia.Controls.Panel();
         var objc = (Avalonia.Controls.Panel)(prop9); 
         ((global::System.ComponentModel.ISupportInitialize)(objc)).BeginInit();
-        var obj3 = (IControl)objc;
+        var obj3 = (Control)objc;
         // A Panel overlays its children in one cell, so all four marks share the same centre.
         // Later children are drawn on top of earlier ones.
         parent0.Child = obj3;
@@ -109,9 +108,9 @@ namespace CompiledAvaloniaXaml
         // brush differs.
         var objd = (Avalonia.Controls.Shapes.Path)(new global::Avalonia.Controls.Shapes.Path()); 
         ((global::System.ComponentModel.ISupportInitialize)(objd)).BeginInit();
-        var obj5 = (IControl)objd;
-        obj5 = (IControl)(obj5);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj5);
+        var obj5 = (Control)objd;
+        obj5 = (Control)(obj5);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj5);
         { var parent2 = objd;
         ctx.PushParent(parent2);
         { var name = "checkMark";
@@ -156,9 +155,9 @@ namespace CompiledAvaloniaXaml
         // visible it is drawn over it.
         var obje = (Avalonia.Controls.Shapes.Path)(new global::Avalonia.Controls.Shapes.Path()); 
         ((global::System.ComponentModel.ISupportInitialize)(obje)).BeginInit();
-        var obj6 = (IControl)obje;
-        obj6 = (IControl)(obj6);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj6);
+        var obj6 = (Control)obje;
+        obj6 = (Control)(obj6);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj6);
         { var parent2 = obje;
         ctx.PushParent(parent2);
         { var name = "checkMarkHover";
@@ -197,9 +196,9 @@ namespace CompiledAvaloniaXaml
         // 11x10 footprint.
         var objf = (Avalonia.Controls.Shapes.Rectangle)(new global::Avalonia.Controls.Shapes.Rectangle()); 
         ((global::System.ComponentModel.ISupportInitialize)(objf)).BeginInit();
-        var obj7 = (IControl)objf;
-        obj7 = (IControl)(obj7);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj7);
+        var obj7 = (Control)objf;
+        obj7 = (Control)(obj7);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj7);
         { var parent2 = objf;
         ctx.PushParent(parent2);
         { var name = "indeterminateMark";
@@ -235,9 +234,9 @@ namespace CompiledAvaloniaXaml
         // mark.
         var objg = (Avalonia.Controls.Shapes.Rectangle)(new global::Avalonia.Controls.Shapes.Rectangle()); 
         ((global::System.ComponentModel.ISupportInitialize)(objg)).BeginInit();
-        var obj8 = (IControl)objg;
-        obj8 = (IControl)(obj8);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj8);
+        var obj8 = (Control)objg;
+        obj8 = (Control)(obj8);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj8);
         { var parent2 = objg;
         ctx.PushParent(parent2);
         { var name = "indeterminateMarkHover";
@@ -279,9 +278,9 @@ namespace CompiledAvaloniaXaml
         // The label is a ContentPresenter placed beside the box, not inside it.
         var objh = (Avalonia.Controls.Presenters.ContentPresenter)(new global::Avalonia.Controls.Presenters.ContentPresenter()); 
         ((global::System.ComponentModel.ISupportInitialize)(objh)).BeginInit();
-        var obj9 = (IControl)objh;
-        obj9 = (IControl)(obj9);
-        ((Avalonia.Collections.AvaloniaList<IControl>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj9);
+        var obj9 = (Control)objh;
+        obj9 = (Control)(obj9);
+        ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj9);
         { var parent0 = objh;
         { var name = "PART_ContentPresenter";
         parent0.Name = name;

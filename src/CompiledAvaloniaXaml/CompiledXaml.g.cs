@@ -31,14 +31,14 @@ namespace CompiledAvaloniaXaml {
             return context;
         }
 
-        private static void BindResource(XamlIlContext.Context<Styles> context, IAvaloniaObject target, AvaloniaProperty property, string key) {
+        private static void BindResource(XamlIlContext.Context<Styles> context, AvaloniaObject target, AvaloniaProperty property, string key) {
             context.ProvideTargetProperty = property;
             IBinding binding = new DynamicResourceExtension((object)key).ProvideValue(context);
             context.ProvideTargetProperty = null;
             AvaloniaObjectExtensions.Bind(target, property, binding);
         }
 
-        private static void BindTemplate(IAvaloniaObject target, AvaloniaProperty targetProperty, AvaloniaProperty sourceProperty) {
+        private static void BindTemplate(AvaloniaObject target, AvaloniaProperty targetProperty, AvaloniaProperty sourceProperty) {
             IBinding binding = new Avalonia.Data.TemplateBinding(sourceProperty).ProvideValue();
             AvaloniaObjectExtensions.Bind(target, targetProperty, binding);
         }
@@ -68,7 +68,7 @@ namespace CompiledAvaloniaXaml {
             ((ISupportInitialize)pageUpButton).BeginInit();
             track.DecreaseButton = pageUpButton;
             RegisterName(context, pageUpButton, "PART_PageUpButton");
-            pageUpButton.Classes = Classes.Parse("repeattrack");
+            pageUpButton.Classes.Add("repeattrack");
             pageUpButton.Focusable = false;
             ((ISupportInitialize)pageUpButton).EndInit();
 
@@ -76,7 +76,7 @@ namespace CompiledAvaloniaXaml {
             ((ISupportInitialize)pageDownButton).BeginInit();
             track.IncreaseButton = pageDownButton;
             RegisterName(context, pageDownButton, "PART_PageDownButton");
-            pageDownButton.Classes = Classes.Parse("repeattrack");
+            pageDownButton.Classes.Add("repeattrack");
             pageDownButton.Focusable = false;
             ((ISupportInitialize)pageDownButton).EndInit();
 
@@ -110,7 +110,7 @@ namespace CompiledAvaloniaXaml {
                 ctx.PushParent(lineUpButton);
                 RegisterName(ctx, lineUpButton, "PART_LineUpButton");
                 lineUpButton.HorizontalAlignment = HorizontalAlignment.Center;
-                lineUpButton.Classes = Classes.Parse("repeat");
+                lineUpButton.Classes.Add("repeat");
                 Grid.SetRow(lineUpButton, 0);
                 lineUpButton.Focusable = false;
                 BindResource(ctx, lineUpButton, Layoutable.MinHeightProperty, "ScrollBarThickness");
@@ -130,7 +130,7 @@ namespace CompiledAvaloniaXaml {
                 ctx.PushParent(lineDownButton);
                 RegisterName(ctx, lineDownButton, "PART_LineDownButton");
                 lineDownButton.HorizontalAlignment = HorizontalAlignment.Center;
-                lineDownButton.Classes = Classes.Parse("repeat");
+                lineDownButton.Classes.Add("repeat");
                 Grid.SetRow(lineDownButton, 2);
                 Grid.SetColumn(lineDownButton, 2);
                 lineDownButton.Focusable = false;
@@ -172,7 +172,7 @@ namespace CompiledAvaloniaXaml {
                 ctx.PushParent(lineUpButton);
                 RegisterName(ctx, lineUpButton, "PART_LineUpButton");
                 lineUpButton.VerticalAlignment = VerticalAlignment.Center;
-                lineUpButton.Classes = Classes.Parse("repeat");
+                lineUpButton.Classes.Add("repeat");
                 Grid.SetRow(lineUpButton, 0);
                 Grid.SetColumn(lineUpButton, 0);
                 lineUpButton.Focusable = false;
@@ -193,7 +193,7 @@ namespace CompiledAvaloniaXaml {
                 ctx.PushParent(lineDownButton);
                 RegisterName(ctx, lineDownButton, "PART_LineDownButton");
                 lineDownButton.VerticalAlignment = VerticalAlignment.Center;
-                lineDownButton.Classes = Classes.Parse("repeat");
+                lineDownButton.Classes.Add("repeat");
                 Grid.SetRow(lineDownButton, 2);
                 Grid.SetColumn(lineDownButton, 2);
                 lineDownButton.Focusable = false;

@@ -45,7 +45,7 @@ namespace CompiledAvaloniaXaml
                 popup.Name = "PART_Popup";
                 nameScope.Register("PART_Popup", popup);
                 AvaloniaObjectExtensions.Bind(popup, Popup.IsOpenProperty, new TemplateBinding(MenuItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
-                popup.StaysOpen = true;
+                popup.IsLightDismissEnabled = false;
 
                 var popupBorder = new Border();
                 popup.Child = popupBorder;
@@ -60,9 +60,7 @@ namespace CompiledAvaloniaXaml
                 scrollViewer.Content = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 nameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
                 itemsPresenter.Margin = Thickness.Parse("2");
 
                 return root;

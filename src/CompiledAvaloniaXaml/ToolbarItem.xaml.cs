@@ -102,9 +102,9 @@ namespace CompiledAvaloniaXaml
                 // Two-way, so closing the popup also clears IsSubMenuOpen on the item and the two
                 // stay in step.
                 popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
-                // StaysOpen keeps the popup from closing on outside clicks; it then closes only
+                // Without light dismiss, outside clicks do not close the popup; it then closes only
                 // when IsSubMenuOpen is cleared.
-                popup.StaysOpen = true;
+                popup.IsLightDismissEnabled = false;
 
                 var popupBorder = new Border();
                 popupBorder.BeginInit();
@@ -124,9 +124,7 @@ namespace CompiledAvaloniaXaml
                 nameScope?.Register("PART_ItemsPresenter", itemsPresenter);
                 // Items, panel and item template all come from the templated control, so the popup
                 // lists its sub-items.
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
-                itemsPresenter.Bind(ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
                 itemsPresenter.Margin = new Thickness(2);
                 itemsPresenter.EndInit();
 
