@@ -42,10 +42,10 @@ namespace CompiledAvaloniaXaml
                 context.IntermediateRoot = root;
                 ((System.ComponentModel.ISupportInitialize)root).BeginInit();
 
-                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
-                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
-                root.Bind(Decorator.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty).ProvideValue());
+                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty).ProvideValue());
+                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty).ProvideValue());
+                root.Bind(Decorator.PaddingProperty, new TemplateBinding(TemplatedControl.PaddingProperty).ProvideValue());
 
                 // Each BeginInit is matched by an EndInit after the element's properties and
                 // children are set, so initialization finishes child before parent.
@@ -54,7 +54,7 @@ namespace CompiledAvaloniaXaml
                 root.Child = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 context.AvaloniaNameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty).ProvideValue());
                 // Continue lets Tab move through the items and then on past the strip, instead of
                 // cycling or stopping at its ends.
                 KeyboardNavigation.SetTabNavigation(itemsPresenter, KeyboardNavigationMode.Continue);
@@ -167,9 +167,9 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(root);
                 root.Name = "root";
                 context.AvaloniaNameScope.Register("root", root);
-                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
-                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
+                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty).ProvideValue());
+                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty).ProvideValue());
+                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty).ProvideValue());
 
                 var grid = new Grid();
                 ((System.ComponentModel.ISupportInitialize)grid).BeginInit();
@@ -185,7 +185,7 @@ namespace CompiledAvaloniaXaml
                 grid.Children.Add(icon);
                 icon.Name = "icon";
                 context.AvaloniaNameScope.Register("icon", icon);
-                icon.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ToolbarItem.IconProperty));
+                icon.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ToolbarItem.IconProperty).ProvideValue());
                 icon.Width = 16d;
                 icon.Height = 16d;
                 // The 16x16 icon with a 3 margin on every side is centred in the first column.
@@ -202,10 +202,10 @@ namespace CompiledAvaloniaXaml
                 // name passed to Register must stay identical to the Name property.
                 header.Name = "PART_HeaderPresenter";
                 context.AvaloniaNameScope.Register("PART_HeaderPresenter", header);
-                header.Bind(ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty));
+                header.Bind(ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty).ProvideValue());
                 // The item's Padding becomes the header's margin. The root border does not bind
                 // Padding here, unlike the toolbar.
-                header.Bind(Layoutable.MarginProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
+                header.Bind(Layoutable.MarginProperty, new TemplateBinding(TemplatedControl.PaddingProperty).ProvideValue());
                 header.VerticalAlignment = VerticalAlignment.Center;
                 Grid.SetColumn(header, 2);
 
@@ -235,7 +235,7 @@ namespace CompiledAvaloniaXaml
                 popup.IsLightDismissEnabled = false;
                 // TwoWay, so when the popup opens or closes itself, the new state is written back
                 // to IsSubMenuOpen and the two never disagree.
-                popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
+                popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay }.ProvideValue());
 
                 var popupBorder = new Border();
                 ((System.ComponentModel.ISupportInitialize)popupBorder).BeginInit();
@@ -271,7 +271,7 @@ namespace CompiledAvaloniaXaml
                 scrollViewer.Content = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 context.AvaloniaNameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty).ProvideValue());
                 // This 2 margin keeps nested items clear of the popup's 1-wide border.
                 itemsPresenter.Margin = Thickness.Parse("2");
                 ((System.ComponentModel.ISupportInitialize)itemsPresenter).EndInit();

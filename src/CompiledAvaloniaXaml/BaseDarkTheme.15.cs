@@ -39,9 +39,9 @@ namespace CompiledAvaloniaXaml
                 var nameScope = serviceProvider?.GetService(typeof(INameScope)) as INameScope;
 
                 var border = new Border();
-                border.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
-                border.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                border.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                border.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty).ProvideValue());
+                border.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty).ProvideValue());
+                border.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty).ProvideValue());
                 border.Padding = new Thickness(0);
 
                 var layerManager = new VisualLayerManager();
@@ -79,7 +79,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetRow(backgroundGrid, 1);
                 Grid.SetColumn(backgroundGrid, 0);
                 Grid.SetColumnSpan(backgroundGrid, 5);
-                backgroundGrid.Bind(Panel.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
+                backgroundGrid.Bind(Panel.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty).ProvideValue());
                 innerGrid.Children.Add(backgroundGrid);
 
                 var layoutGrid = new Grid { RowDefinitions = RowDefinitions.Parse("Auto, *") };
@@ -100,7 +100,7 @@ namespace CompiledAvaloniaXaml
                 icon.Bind(Image.SourceProperty, new TemplateBinding(Window.IconProperty)
                 {
                     Converter = IconImageConverter.Converter
-                });
+                }.ProvideValue());
                 Named(icon, "icon", nameScope);
                 icon.Height = 24d;
                 icon.Width = 24d;
@@ -108,12 +108,12 @@ namespace CompiledAvaloniaXaml
                 icon.Stretch = Stretch.UniformToFill;
                 DockPanel.SetDock(icon, Dock.Left);
                 // The icon, title and buttons show only when the window draws its own decorations.
-                icon.Bind(Visual.IsVisibleProperty, new TemplateBinding(WindowBase.HasClientDecorationsProperty));
+                icon.Bind(Visual.IsVisibleProperty, new TemplateBinding(WindowBase.HasClientDecorationsProperty).ProvideValue());
 
                 var titleBarContent = new ContentControl();
                 titlebar.Children.Add(titleBarContent);
                 Grid.SetColumnSpan(titleBarContent, 1);
-                titleBarContent.Bind(ContentControl.ContentProperty, new TemplateBinding(WindowBase.TitleBarContentProperty));
+                titleBarContent.Bind(ContentControl.ContentProperty, new TemplateBinding(WindowBase.TitleBarContentProperty).ProvideValue());
                 titleBarContent.Margin = new Thickness(0);
                 DockPanel.SetDock(titleBarContent, Dock.Left);
                 titleBarContent.Bind(TemplatedControl.BackgroundProperty, new DynamicResourceExtension("ThemeBackgroundBrush"));
@@ -126,7 +126,7 @@ namespace CompiledAvaloniaXaml
                 buttonArea.Bind(Visual.IsVisibleProperty, new TemplateBinding(WindowBase.HasClientDecorationsProperty)
                 {
                     Mode = BindingMode.TwoWay,
-                });
+                }.ProvideValue());
 
                 // These styles apply only to buttons inside the button area. MinWidth 1 lets the
                 // buttons shrink narrower than the default theme allows.
@@ -174,7 +174,7 @@ namespace CompiledAvaloniaXaml
                 restoreButton.BorderThickness = new Thickness(0);
                 Named(restoreButton, "restoreButton", nameScope);
                 // A window that cannot be resized has no restore button.
-                restoreButton.Bind(Visual.IsVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                restoreButton.Bind(Visual.IsVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var closeButton = new Button();
                 buttonPanel.Children.Add(closeButton);
@@ -186,14 +186,14 @@ namespace CompiledAvaloniaXaml
                 // This is the last child, so it takes the remaining space. Its Dock value matters
                 // only if another child is added after it.
                 titlebar.Children.Add(title);
-                title.Bind(TextBlock.TextProperty, new TemplateBinding(Window.TitleProperty));
-                title.Bind(TextBlock.ForegroundProperty, new TemplateBinding(TemplatedControl.ForegroundProperty));
+                title.Bind(TextBlock.TextProperty, new TemplateBinding(Window.TitleProperty).ProvideValue());
+                title.Bind(TextBlock.ForegroundProperty, new TemplateBinding(TemplatedControl.ForegroundProperty).ProvideValue());
                 // The -1 top margin raises the text by one unit so it lines up with the icon.
                 title.Margin = new Thickness(3, -1, 10, 0);
                 DockPanel.SetDock(title, Dock.Top);
                 title.VerticalAlignment = VerticalAlignment.Center;
                 title.HorizontalAlignment = HorizontalAlignment.Left;
-                title.Bind(Visual.IsVisibleProperty, new TemplateBinding(WindowBase.HasClientDecorationsProperty));
+                title.Bind(Visual.IsVisibleProperty, new TemplateBinding(WindowBase.HasClientDecorationsProperty).ProvideValue());
                 title.Bind(TextBlock.FontSizeProperty, new DynamicResourceExtension("FontSizeMedium"));
 
                 // Window content
@@ -205,7 +205,7 @@ namespace CompiledAvaloniaXaml
                 contentGrid.Children.Add(contentPresenter);
                 // Keep this name unchanged, because the content presenter is found by it.
                 Named(contentPresenter, "PART_ContentPresenter", nameScope);
-                contentPresenter.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty));
+                contentPresenter.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ContentControl.ContentProperty).ProvideValue());
                 contentPresenter.Margin = new Thickness(0);
 
                 // Top and bottom resize grips
@@ -229,7 +229,7 @@ namespace CompiledAvaloniaXaml
                 // Turning off hit testing when resizing is not allowed stops the grip from taking
                 // input. The resize cursor then does not show either, since the grip gets no
                 // pointer events.
-                topHorizontalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                topHorizontalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var topRightSpacer = new Grid
                 {
@@ -257,7 +257,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetRow(bottomHorizontalGrip, 2);
                 bottomHorizontalGrip.Cursor = Cursor.Parse("SizeNorthSouth");
                 Named(bottomHorizontalGrip, "bottomHorizontalGrip", nameScope);
-                bottomHorizontalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                bottomHorizontalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var bottomRightSpacer = new Grid
                 {
@@ -279,7 +279,7 @@ namespace CompiledAvaloniaXaml
                 outerGrid.Children.Add(topLeftGrip);
                 topLeftGrip.Cursor = Cursor.Parse("TopLeftCorner");
                 Named(topLeftGrip, "topLeftGrip", nameScope);
-                topLeftGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                topLeftGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 // The grip has no height set, so it stretches over both spanned rows.
                 var leftVerticalGrip = new Grid
@@ -292,7 +292,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetRowSpan(leftVerticalGrip, 2);
                 leftVerticalGrip.Cursor = Cursor.Parse("SizeWestEast");
                 Named(leftVerticalGrip, "leftVerticalGrip", nameScope);
-                leftVerticalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                leftVerticalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 // Placed in row 4, the bottom corner row. Row 3 holds nothing.
                 var bottomLeftGrip = new Grid
@@ -305,7 +305,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetRow(bottomLeftGrip, 4);
                 bottomLeftGrip.Cursor = Cursor.Parse("BottomLeftCorner");
                 Named(bottomLeftGrip, "bottomLeftGrip", nameScope);
-                bottomLeftGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                bottomLeftGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var topRightGrip = new Grid
                 {
@@ -317,7 +317,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetColumn(topRightGrip, 2);
                 topRightGrip.Cursor = Cursor.Parse("TopRightCorner");
                 Named(topRightGrip, "topRightGrip", nameScope);
-                topRightGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                topRightGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var rightVerticalGrip = new Grid
                 {
@@ -330,7 +330,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetColumn(rightVerticalGrip, 2);
                 rightVerticalGrip.Cursor = Cursor.Parse("SizeWestEast");
                 Named(rightVerticalGrip, "rightVerticalGrip", nameScope);
-                rightVerticalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                rightVerticalGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 var bottomRightGrip = new Grid
                 {
@@ -343,7 +343,7 @@ namespace CompiledAvaloniaXaml
                 Grid.SetColumn(bottomRightGrip, 2);
                 bottomRightGrip.Cursor = Cursor.Parse("BottomRightCorner");
                 Named(bottomRightGrip, "bottomRightGrip", nameScope);
-                bottomRightGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty));
+                bottomRightGrip.Bind(InputElement.IsHitTestVisibleProperty, new TemplateBinding(Window.CanResizeProperty).ProvideValue());
 
                 // The Border carries the window's border thickness, border brush and background.
                 // The VisualLayerManager between the Border and the grid hosts overlay layers such

@@ -8,10 +8,12 @@ namespace CompiledAvaloniaXaml {
     using Avalonia.Layout;
     using Avalonia.Markup.Xaml.MarkupExtensions;
     using Avalonia.Markup.Xaml.Templates;
+    using Avalonia.Markup.Xaml.XamlIl.Runtime;
     using Avalonia.Styling;
 
     partial class BaseDarkTheme {
         public static void PopulateScrollBarStyles(global::System.IServiceProvider isp, global::Avalonia.Styling.Styles rootInstance) {
+            var context = CreateContext(isp);
             // Values come from DynamicResourceExtension, so swapping the resource dictionaries
             // restyles existing scroll bars without rebuilding these styles.
             rootInstance.Add(new Style(x => x.OfType<ScrollBar>())
@@ -19,7 +21,7 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(InputElement.CursorProperty, Cursor.Parse("Arrow")),
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(VerticalScrollBarTemplate.Build) }),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(VerticalScrollBarTemplate.Build), context) }),
                 },
             });
             // Added after the base ScrollBar style so that, for horizontal bars, its template
@@ -31,7 +33,7 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(Layoutable.HeightProperty, new DynamicResourceExtension("ScrollBarThickness")),
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(HorizontalScrollBarTemplate.Build) }),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(HorizontalScrollBarTemplate.Build), context) }),
                 },
             });
             // This styles every Thumb named "thumb" inside the ScrollBar template. The
@@ -42,7 +44,7 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(TemplatedControl.BackgroundProperty, new DynamicResourceExtension("ThemeControlMidHighBrush")),
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(ScrollBarBackgroundTemplate.Build) }),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(ScrollBarBackgroundTemplate.Build), context) }),
                 },
             });
             rootInstance.Add(new Style(x => x.OfType<ScrollBar>().Template().OfType<Thumb>().Name("thumb").Class(":pointerover"))
@@ -78,6 +80,8 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(Layoutable.WidthProperty, new DynamicResourceExtension("ScrollBarThickness")),
+                    // The Simple theme sets its own template on :vertical, which outranks the plain ScrollBar style above.
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(VerticalScrollBarTemplate.Build), context) }),
                 },
             });
             // This mirrors the horizontal thumb rule with the axes swapped: MinHeight keeps the
@@ -105,7 +109,7 @@ namespace CompiledAvaloniaXaml {
             {
                 Setters =
                 {
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(ScrollBarBorderTemplate.Build) }),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(ScrollBarBorderTemplate.Build), context) }),
                 },
             });
             // Child() matches only a Path that is a direct child of the RepeatButton. A Path
@@ -143,6 +147,7 @@ namespace CompiledAvaloniaXaml {
         /// and a Toolbar. In that case the toolbar rule, added later, wins.
         /// </summary>
         public static void PopulateSeparatorStyles(global::System.IServiceProvider isp, global::Avalonia.Styling.Styles rootInstance) {
+            var context = CreateContext(isp);
             // A fixed height of 3 applies to every separator anywhere below a Menu, including
             // those in nested submenus.
             rootInstance.Add(new Style(x => x.OfType<Menu>().Descendant().OfType<Separator>())
@@ -150,7 +155,7 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(Layoutable.HeightProperty, 3d),
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(MenuSeparatorTemplate.Build) }),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(MenuSeparatorTemplate.Build), context) }),
                 },
             });
             // Toolbars are laid out horizontally, so their separators get a fixed width of 9
@@ -160,7 +165,9 @@ namespace CompiledAvaloniaXaml {
                 Setters =
                 {
                     new Setter(Layoutable.WidthProperty, 9d),
-                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = new Func<IServiceProvider, object>(ToolbarSeparatorTemplate.Build) }),
+                    // The Simple theme gives a separator a height of 1; here it spans the toolbar's height.
+                    new Setter(Layoutable.HeightProperty, double.NaN),
+                    new Setter(TemplatedControl.TemplateProperty, new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(ToolbarSeparatorTemplate.Build), context) }),
                 },
             });
         }

@@ -7,6 +7,7 @@ using Avalonia.Data;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
+using Avalonia.Markup.Xaml.XamlIl.Runtime;
 
 namespace CompiledAvaloniaXaml
 {
@@ -32,12 +33,12 @@ namespace CompiledAvaloniaXaml
                 panel.Children.Add(headerPresenter);
                 headerPresenter.Name = "PART_HeaderPresenter";
                 nameScope.Register("PART_HeaderPresenter", headerPresenter);
-                AvaloniaObjectExtensions.Bind(headerPresenter, ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty));
+                AvaloniaObjectExtensions.Bind(headerPresenter, ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty).ProvideValue());
                 AvaloniaObjectExtensions.Bind(headerPresenter, Layoutable.MarginProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
                 headerPresenter.DataTemplates.Add(new DataTemplate
                 {
                     DataType = typeof(string),
-                    Content = new Func<IServiceProvider, object>(AccessTextTemplate.Build)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(AccessTextTemplate.Build, serviceProvider)
                 });
 
                 var popup = new Popup();

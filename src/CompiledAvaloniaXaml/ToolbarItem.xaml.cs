@@ -52,9 +52,9 @@ namespace CompiledAvaloniaXaml
                 root.Name = "root";
                 nameScope?.Register("root", root);
                 root.Margin = new Thickness(1, 0);
-                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty));
-                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty));
-                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty));
+                root.Bind(Border.BackgroundProperty, new TemplateBinding(TemplatedControl.BackgroundProperty).ProvideValue());
+                root.Bind(Border.BorderBrushProperty, new TemplateBinding(TemplatedControl.BorderBrushProperty).ProvideValue());
+                root.Bind(Border.BorderThicknessProperty, new TemplateBinding(TemplatedControl.BorderThicknessProperty).ProvideValue());
 
                 var grid = new Grid();
                 grid.BeginInit();
@@ -66,7 +66,7 @@ namespace CompiledAvaloniaXaml
                 grid.Children.Add(icon);
                 icon.Name = "icon";
                 nameScope?.Register("icon", icon);
-                icon.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ToolbarItem.IconProperty));
+                icon.Bind(ContentPresenter.ContentProperty, new TemplateBinding(ToolbarItem.IconProperty).ProvideValue());
                 Grid.SetColumn(icon, 0);
                 icon.Width = 16;
                 icon.Height = 16;
@@ -101,7 +101,7 @@ namespace CompiledAvaloniaXaml
                 nameScope?.Register("PART_Popup", popup);
                 // Two-way, so closing the popup also clears IsSubMenuOpen on the item and the two
                 // stay in step.
-                popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
+                popup.Bind(Popup.IsOpenProperty, new TemplateBinding(ToolbarItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay }.ProvideValue());
                 // Without light dismiss, outside clicks do not close the popup; it then closes only
                 // when IsSubMenuOpen is cleared.
                 popup.IsLightDismissEnabled = false;
@@ -124,7 +124,7 @@ namespace CompiledAvaloniaXaml
                 nameScope?.Register("PART_ItemsPresenter", itemsPresenter);
                 // Items, panel and item template all come from the templated control, so the popup
                 // lists its sub-items.
-                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
+                itemsPresenter.Bind(ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty).ProvideValue());
                 itemsPresenter.Margin = new Thickness(2);
                 itemsPresenter.EndInit();
 
