@@ -1,6 +1,9 @@
+using Avalonia.Controls;
 using Avalonia.Data.Converters;
+using Avalonia.Media.Imaging;
 using System;
 using System.Globalization;
+using System.IO;
 
 namespace ModMyFactoryGUI.Controls
 {
@@ -11,7 +14,14 @@ namespace ModMyFactoryGUI.Controls
     {
         public static readonly IValueConverter Converter = new IconImageConverter();
 
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => null;
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (value is not WindowIcon icon) return null;
+            using var stream = new MemoryStream();
+            icon.Save(stream);
+            stream.Position = 0;
+            return new Bitmap(stream);
+        }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             => throw new NotSupportedException();

@@ -1,3 +1,5 @@
+using CompiledAvaloniaXaml;
+
 namespace ModMyFactoryGUI.Controls
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace ModMyFactoryGUI.Controls
     /// </summary>
     class ModalWindowBase : WindowBase
     {
+        public ModalWindowBase()
+        {
+            Styles.Add(BaseDarkTheme.CreateDialogStyles(null));
+        }
     }
 }

@@ -9,5 +9,7 @@ namespace ModMyFactoryGUI.Controls
     class Toolbar : Menu
     {
         protected override Type StyleKeyOverride => typeof(Toolbar);
+
+        protected override Control CreateContainerForItemOverride(object item, int index, object recycleKey) => new ToolbarItem();
     }
 }

@@ -9,5 +9,8 @@ namespace ModMyFactoryGUI.Controls
     class ToolbarItem : MenuItem
     {
         protected override Type StyleKeyOverride => typeof(ToolbarItem);
+
+        // The items of ItemsSource become ToolbarItems too, so the toolbar's styles reach them.
+        protected override Control CreateContainerForItemOverride(object item, int index, object recycleKey) => new ToolbarItem();
     }
 }
