@@ -1,7 +1,12 @@
 using Avalonia;
+using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Markup.Xaml;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Media;
+using Avalonia.Styling;
 using Avalonia.Themes.Simple;
+using CompiledAvaloniaXaml;
 using ModMyFactoryGUI.ViewModels;
 using ModMyFactoryGUI.Views;
 
@@ -12,9 +17,49 @@ namespace ModMyFactoryGUI
     /// </summary>
     class App : Application
     {
+        /// <summary>
+        /// The style whose resources hold the colour theme (the dark one at start). A theme is
+        /// swapped by filling a new Style and putting it in this one's place in <see cref="Application.Styles"/>;
+        /// a Style can be filled only once.
+        /// </summary>
+        public Style ThemeStyle { get; private set; }
+
         public override void Initialize()
         {
             Styles.Add(new SimpleTheme());
+
+            ThemeStyle = new Style();
+            BaseDarkTheme.PopulateBaseDarkTheme(null, ThemeStyle);
+            Styles.Add(ThemeStyle);
+
+            Styles.Add(BaseDarkTheme.CreateCheckBoxStyles(null));
+            Styles.Add(BaseDarkTheme.CreateComboBoxItemStyles(null));
+            Styles.Add(BaseDarkTheme.CreateExpanderStyles(null));
+            Styles.Add(BaseDarkTheme.CreateGridSplitterStyles(null));
+            Styles.Add(BaseDarkTheme.CreateListBoxItemStyles(null));
+            Styles.Add(BaseDarkTheme.CreateLoadingAnimationStyles(null));
+            Styles.Add(BaseDarkTheme.CreateLoadingIndicatorStyles(null));
+            Styles.Add(BaseDarkTheme.CreateMenuItemStyles(null));
+            Styles.Add(BaseDarkTheme.CreateRadioButtonStyles(null));
+            Styles.Add(BaseDarkTheme.CreateScrollBarStyles(null));
+            Styles.Add(BaseDarkTheme.CreateSeparatorStyles(null));
+            Styles.Add(BaseDarkTheme.CreateTextBoxStyles(null));
+            Styles.Add(BaseDarkTheme.CreateToolbarStyles(null));
+            Styles.Add(BaseDarkTheme.CreateToolbarItemStyles(null));
+            Styles.Add(BaseDarkTheme.CreateStyles(null));
+
+            Styles.Add(TextBlockStyle("muted", new Setter(TextBlock.ForegroundProperty, new DynamicResourceExtension("ThemeForegroundLowBrush"))));
+            Styles.Add(TextBlockStyle("h1", new Setter(TextBlock.FontSizeProperty, new DynamicResourceExtension("FontSizeLarge")),
+                new Setter(TextBlock.FontWeightProperty, FontWeight.Bold)));
+            Styles.Add(TextBlockStyle("h2", new Setter(TextBlock.FontSizeProperty, new DynamicResourceExtension("FontSizeMedium")),
+                new Setter(TextBlock.FontWeightProperty, FontWeight.Bold)));
+        }
+
+        private static Style TextBlockStyle(string className, params Setter[] setters)
+        {
+            var style = new Style(x => x.OfType<TextBlock>().Class(className));
+            foreach (var setter in setters) style.Setters.Add(setter);
+            return style;
         }
 
         public override void OnFrameworkInitializationCompleted()
