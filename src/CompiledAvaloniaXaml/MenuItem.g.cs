@@ -7,6 +7,7 @@ using Avalonia.Data;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
+using Avalonia.Markup.Xaml.XamlIl.Runtime;
 
 namespace CompiledAvaloniaXaml
 {
@@ -32,12 +33,12 @@ namespace CompiledAvaloniaXaml
                 panel.Children.Add(headerPresenter);
                 headerPresenter.Name = "PART_HeaderPresenter";
                 nameScope.Register("PART_HeaderPresenter", headerPresenter);
-                AvaloniaObjectExtensions.Bind(headerPresenter, ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty));
+                AvaloniaObjectExtensions.Bind(headerPresenter, ContentPresenter.ContentProperty, new TemplateBinding(HeaderedSelectingItemsControl.HeaderProperty).ProvideValue());
                 AvaloniaObjectExtensions.Bind(headerPresenter, Layoutable.MarginProperty, new TemplateBinding(TemplatedControl.PaddingProperty));
                 headerPresenter.DataTemplates.Add(new DataTemplate
                 {
                     DataType = typeof(string),
-                    Content = new Func<IServiceProvider, object>(AccessTextTemplate.Build)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(AccessTextTemplate.Build, serviceProvider)
                 });
 
                 var popup = new Popup();
@@ -45,7 +46,7 @@ namespace CompiledAvaloniaXaml
                 popup.Name = "PART_Popup";
                 nameScope.Register("PART_Popup", popup);
                 AvaloniaObjectExtensions.Bind(popup, Popup.IsOpenProperty, new TemplateBinding(MenuItem.IsSubMenuOpenProperty) { Mode = BindingMode.TwoWay });
-                popup.StaysOpen = true;
+                popup.IsLightDismissEnabled = false;
 
                 var popupBorder = new Border();
                 popup.Child = popupBorder;
@@ -60,9 +61,7 @@ namespace CompiledAvaloniaXaml
                 scrollViewer.Content = itemsPresenter;
                 itemsPresenter.Name = "PART_ItemsPresenter";
                 nameScope.Register("PART_ItemsPresenter", itemsPresenter);
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsProperty, new TemplateBinding(ItemsControl.ItemsProperty));
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
-                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenterBase.ItemTemplateProperty, new TemplateBinding(ItemsControl.ItemTemplateProperty));
+                AvaloniaObjectExtensions.Bind(itemsPresenter, ItemsPresenter.ItemsPanelProperty, new TemplateBinding(ItemsControl.ItemsPanelProperty));
                 itemsPresenter.Margin = Thickness.Parse("2");
 
                 return root;
