@@ -9,6 +9,8 @@ using Avalonia.Themes.Simple;
 using CompiledAvaloniaXaml;
 using ModMyFactoryGUI.ViewModels;
 using ModMyFactoryGUI.Views;
+using System;
+using System.Collections.Generic;
 
 namespace ModMyFactoryGUI
 {
@@ -24,13 +26,41 @@ namespace ModMyFactoryGUI
         /// </summary>
         public Style ThemeStyle { get; private set; }
 
+        public const string ThemeSetting = "Theme";
+
+        public const string DefaultTheme = "Dark";
+
+        /// <summary>
+        /// The colour themes by name, each with the builder that fills a Style's resources.
+        /// </summary>
+        public static readonly IReadOnlyDictionary<string, Action<IServiceProvider, Style>> Themes =
+            new Dictionary<string, Action<IServiceProvider, Style>>
+            {
+                [DefaultTheme] = BaseDarkTheme.PopulateBaseDarkTheme,
+                ["Light"] = BaseDarkTheme.PopulateThemeResources2,
+            };
+
+        public string CurrentTheme { get; private set; }
+
+        /// <summary>
+        /// Re-colours every window with the named theme.
+        /// </summary>
+        public void SetTheme(string name)
+        {
+            var style = new Style();
+            Themes[name](null, style);
+            if (ThemeStyle is null) Styles.Add(style);
+            else Styles[Styles.IndexOf(ThemeStyle)] = style;
+            ThemeStyle = style;
+            CurrentTheme = name;
+        }
+
         public override void Initialize()
         {
             Styles.Add(new SimpleTheme());
 
-            ThemeStyle = new Style();
-            BaseDarkTheme.PopulateBaseDarkTheme(null, ThemeStyle);
-            Styles.Add(ThemeStyle);
+            var theme = Program.Settings.Get(ThemeSetting, DefaultTheme);
+            SetTheme(Themes.ContainsKey(theme) ? theme : DefaultTheme);
 
             Styles.Add(BaseDarkTheme.CreateCheckBoxStyles(null));
             Styles.Add(BaseDarkTheme.CreateComboBoxItemStyles(null));

@@ -26,9 +26,13 @@ namespace ModMyFactoryGUI.ViewModels
             ExportViewModel = new ExportViewModel(Library.Modpacks);
             AvailableCultures = LocaleManager.AvailableCultures.Select(culture => new CultureViewModel(culture, SelectCulture)).ToList();
             foreach (var culture in AvailableCultures) culture.Selected = culture.Culture == LocaleManager.CurrentCulture;
+            AvailableThemes = App.Themes.Keys.Select(name => new ThemeViewModel(name, SelectTheme)).ToList();
+            foreach (var theme in AvailableThemes) theme.Selected = theme.Name == ((App)Application.Current)?.CurrentTheme;
         }
 
         public IReadOnlyList<CultureViewModel> AvailableCultures { get; }
+
+        public IReadOnlyList<ThemeViewModel> AvailableThemes { get; }
 
         /// <summary>
         /// The installed mods and the modpacks, read at start.
@@ -62,6 +66,13 @@ namespace ModMyFactoryGUI.ViewModels
             LocaleManager.SetCulture(selected.Culture);
             Program.Settings.Set(Program.CultureSetting, selected.Culture);
             foreach (var culture in AvailableCultures) culture.Selected = culture == selected;
+        }
+
+        void SelectTheme(ThemeViewModel selected)
+        {
+            ((App)Application.Current).SetTheme(selected.Name);
+            Program.Settings.Set(App.ThemeSetting, selected.Name);
+            foreach (var theme in AvailableThemes) theme.Selected = theme == selected;
         }
 
         public bool IsDownloading => false;

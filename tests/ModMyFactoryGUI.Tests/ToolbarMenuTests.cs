@@ -1,5 +1,7 @@
+using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
+using Avalonia.Media;
 using Avalonia.VisualTree;
 using ModMyFactoryGUI.Localization;
 using ModMyFactoryGUI.ViewModels;
@@ -11,10 +13,35 @@ using Xunit;
 namespace ModMyFactoryGUI.Tests
 {
     /// <summary>
-    /// The Language menu and the texts of the chosen language.
+    /// The Visual theme and Language menus.
     /// </summary>
-    public class LanguageTests
+    public class ToolbarMenuTests
     {
+        [AvaloniaFact]
+        public void ChoosingLightRecoloursWindowAndSavesSetting()
+        {
+            Program.Settings = new SettingManager(null);
+            var viewModel = new MainWindowViewModel();
+            var window = new MainWindow { DataContext = viewModel };
+            window.Show();
+            try
+            {
+                Assert.True(viewModel.AvailableThemes.Single(theme => theme.Name == App.DefaultTheme).Selected);
+
+                viewModel.AvailableThemes.Single(theme => theme.Name == "Light").SelectCommand.Execute(null);
+
+                Assert.Equal(Color.Parse("#FFEEEEF2"), ((ISolidColorBrush)window.Background).Color);
+                Assert.Equal("Light", Program.Settings.Get<string>(App.ThemeSetting));
+                Assert.False(viewModel.AvailableThemes.Single(theme => theme.Name == App.DefaultTheme).Selected);
+            }
+            finally
+            {
+                window.Close();
+                ((App)Application.Current).SetTheme(App.DefaultTheme);
+                Program.Settings = new SettingManager(null);
+            }
+        }
+
         [AvaloniaFact]
         public void ChoosingGermanChangesTabHeaderAndSetting()
         {
