@@ -1,3 +1,5 @@
+using ModMyFactoryGUI.Factorio;
+
 namespace ModMyFactoryGUI.ViewModels
 {
     /// <summary>
@@ -5,8 +7,15 @@ namespace ModMyFactoryGUI.ViewModels
     /// </summary>
     class FactorioInstanceViewModel : ViewModelBase
     {
-        public string Name { get; set; }
+        public FactorioInstanceViewModel(FactorioInstance instance)
+        {
+            Instance = instance;
+        }
 
-        public string Version { get; set; }
+        public FactorioInstance Instance { get; }
+
+        public string Name => Instance.Name;
+
+        public string Version => Instance.Version;
     }
 }

@@ -1,4 +1,8 @@
+using ModMyFactoryGUI.Factorio;
+using ModMyFactoryGUI.Mods;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace ModMyFactoryGUI.ViewModels
 {
@@ -7,6 +11,17 @@ namespace ModMyFactoryGUI.ViewModels
     /// </summary>
     class FactorioViewModel : ViewModelBase
     {
-        public ObservableCollection<FactorioInstanceViewModel> Instances { get; } = new ObservableCollection<FactorioInstanceViewModel>();
+        public FactorioViewModel(IEnumerable<FactorioInstance> instances, IReadOnlyList<Modpack> modpacks)
+        {
+            Instances = new ObservableCollection<FactorioInstanceViewModel>(instances.Select(i => new FactorioInstanceViewModel(i)));
+            Modpacks = modpacks;
+        }
+
+        public ObservableCollection<FactorioInstanceViewModel> Instances { get; }
+
+        /// <summary>
+        /// The modpacks a shortcut can enable.
+        /// </summary>
+        public IReadOnlyList<Modpack> Modpacks { get; }
     }
 }

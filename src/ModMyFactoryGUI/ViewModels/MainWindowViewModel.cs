@@ -1,5 +1,9 @@
+using ModMyFactoryGUI.Factorio;
 using ModMyFactoryGUI.Mods;
 using ReactiveUI;
+using System.Linq;
+using System.Reactive;
+using System.Reactive.Linq;
 
 namespace ModMyFactoryGUI.ViewModels
 {
@@ -8,6 +12,11 @@ namespace ModMyFactoryGUI.ViewModels
     /// </summary>
     class MainWindowViewModel : ViewModelBase
     {
+        /// <summary>
+        /// The setting that holds the name of the chosen Factorio instance.
+        /// </summary>
+        public const string SelectedInstanceKey = "selected_factorio_instance";
+
         FactorioInstanceViewModel _selectedFactorioInstance;
         object _selectedTab;
 
@@ -16,6 +25,12 @@ namespace ModMyFactoryGUI.ViewModels
             Library = ModLibrary.Load();
             ManagerViewModel = new ManagerViewModel(Library);
             ExportViewModel = new ExportViewModel(Library.Modpacks);
+            FactorioViewModel = new FactorioViewModel(FactorioInstance.FindAll(), Library.Modpacks);
+            SelectedFactorioInstance = FactorioViewModel.Instances
+                .FirstOrDefault(i => i.Name == Program.Settings.Get<string>(SelectedInstanceKey));
+            StartGameCommand = ReactiveCommand.Create(
+                () => SelectedFactorioInstance.Instance.Start(ModLibrary.ModsDirectory, []),
+                this.WhenAnyValue(x => x.SelectedFactorioInstance).Select(i => i != null));
         }
 
         /// <summary>
@@ -27,7 +42,7 @@ namespace ModMyFactoryGUI.ViewModels
 
         public OnlineModsViewModel OnlineModsViewModel { get; } = new OnlineModsViewModel();
 
-        public FactorioViewModel FactorioViewModel { get; } = new FactorioViewModel();
+        public FactorioViewModel FactorioViewModel { get; }
 
         public ExportViewModel ExportViewModel { get; }
 
@@ -36,8 +51,17 @@ namespace ModMyFactoryGUI.ViewModels
         public FactorioInstanceViewModel SelectedFactorioInstance
         {
             get => _selectedFactorioInstance;
-            set => this.RaiseAndSetIfChanged(ref _selectedFactorioInstance, value);
+            set
+            {
+                this.RaiseAndSetIfChanged(ref _selectedFactorioInstance, value);
+                Program.Settings.Set(SelectedInstanceKey, value?.Name);
+            }
         }
+
+        /// <summary>
+        /// Starts the chosen instance with the mods folder; it cannot run while none is chosen.
+        /// </summary>
+        public ReactiveCommand<Unit, Unit> StartGameCommand { get; }
 
         public object SelectedTab
         {
