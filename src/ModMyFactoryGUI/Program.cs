@@ -22,6 +22,8 @@ namespace ModMyFactoryGUI
         public static int Main(string[] args)
         {
             Settings = new SettingManager(Path.Combine(DataDirectory, "settings.json"));
+            // Started by a desktop launcher: start Factorio without a window.
+            if (args.Length > 0 && args[0] == Factorio.Shortcut.InstanceOption) return Factorio.Shortcut.Run(args);
             int result = BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
             Settings.Save();
             return result;
