@@ -3,6 +3,8 @@ using Avalonia.Headless;
 using Avalonia.ReactiveUI;
 
 [assembly: AvaloniaTestApplication(typeof(ModMyFactoryGUI.Tests.TestApp))]
+// Tests set the program's static data folder, settings and process start.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ModMyFactoryGUI.Tests
 {
