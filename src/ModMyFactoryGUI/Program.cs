@@ -26,6 +26,8 @@ namespace ModMyFactoryGUI
         {
             Settings = new SettingManager(Path.Combine(DataDirectory, "settings.json"));
             LocaleManager.SetCulture(Settings.Get(CultureSetting, LocaleManager.DefaultCulture));
+            // Started by a desktop launcher: start Factorio without a window.
+            if (args.Length > 0 && args[0] == Factorio.Shortcut.InstanceOption) return Factorio.Shortcut.Run(args);
             int result = BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
             Settings.Save();
             return result;

@@ -1,11 +1,14 @@
 using Avalonia;
 using Avalonia.Controls.ApplicationLifetimes;
+using ModMyFactoryGUI.Factorio;
 using ModMyFactoryGUI.Localization;
 using ModMyFactoryGUI.Mods;
 using ModMyFactoryGUI.Views;
 using ReactiveUI;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 
@@ -16,6 +19,11 @@ namespace ModMyFactoryGUI.ViewModels
     /// </summary>
     class MainWindowViewModel : ViewModelBase
     {
+        /// <summary>
+        /// The setting that holds the name of the chosen Factorio instance.
+        /// </summary>
+        public const string SelectedInstanceKey = "selected_factorio_instance";
+
         FactorioInstanceViewModel _selectedFactorioInstance;
         object _selectedTab;
 
@@ -24,6 +32,12 @@ namespace ModMyFactoryGUI.ViewModels
             Library = ModLibrary.Load();
             ManagerViewModel = new ManagerViewModel(Library);
             ExportViewModel = new ExportViewModel(Library.Modpacks);
+            FactorioViewModel = new FactorioViewModel(FactorioInstance.FindAll(), Library.Modpacks);
+            SelectedFactorioInstance = FactorioViewModel.Instances
+                .FirstOrDefault(i => i.Name == Program.Settings.Get<string>(SelectedInstanceKey));
+            StartGameCommand = ReactiveCommand.Create(
+                () => SelectedFactorioInstance.Instance.Start(ModLibrary.ModsDirectory, []),
+                this.WhenAnyValue(x => x.SelectedFactorioInstance).Select(i => i != null));
             AvailableCultures = LocaleManager.AvailableCultures.Select(culture => new CultureViewModel(culture, SelectCulture)).ToList();
             foreach (var culture in AvailableCultures) culture.Selected = culture.Culture == LocaleManager.CurrentCulture;
             AvailableThemes = App.Themes.Keys.Select(name => new ThemeViewModel(name, SelectTheme)).ToList();
@@ -43,7 +57,7 @@ namespace ModMyFactoryGUI.ViewModels
 
         public OnlineModsViewModel OnlineModsViewModel { get; } = new OnlineModsViewModel();
 
-        public FactorioViewModel FactorioViewModel { get; } = new FactorioViewModel();
+        public FactorioViewModel FactorioViewModel { get; }
 
         public ExportViewModel ExportViewModel { get; }
 
@@ -52,8 +66,17 @@ namespace ModMyFactoryGUI.ViewModels
         public FactorioInstanceViewModel SelectedFactorioInstance
         {
             get => _selectedFactorioInstance;
-            set => this.RaiseAndSetIfChanged(ref _selectedFactorioInstance, value);
+            set
+            {
+                this.RaiseAndSetIfChanged(ref _selectedFactorioInstance, value);
+                Program.Settings.Set(SelectedInstanceKey, value?.Name);
+            }
         }
+
+        /// <summary>
+        /// Starts the chosen instance with the mods folder; it cannot run while none is chosen.
+        /// </summary>
+        public ReactiveCommand<Unit, Unit> StartGameCommand { get; }
 
         public object SelectedTab
         {
