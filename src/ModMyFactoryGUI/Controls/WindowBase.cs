@@ -1,5 +1,7 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
+using Avalonia.Input;
 using System;
 
 namespace ModMyFactoryGUI.Controls
@@ -16,6 +18,11 @@ namespace ModMyFactoryGUI.Controls
         public static readonly StyledProperty<bool> HasClientDecorationsProperty =
             AvaloniaProperty.Register<WindowBase, bool>(nameof(HasClientDecorations), true);
 
+        public WindowBase()
+        {
+            SystemDecorations = SystemDecorations.None;
+        }
+
         public Control TitleBarContent
         {
             get => GetValue(TitleBarContentProperty);
@@ -29,5 +36,47 @@ namespace ModMyFactoryGUI.Controls
         }
 
         protected override Type StyleKeyOverride => typeof(WindowBase);
+
+        protected override void OnApplyTemplate(TemplateAppliedEventArgs e)
+        {
+            base.OnApplyTemplate(e);
+            OnPressed(e, "titlebar", BeginMoveDrag);
+            OnClick(e, "minimiseButton", () => WindowState = WindowState.Minimized);
+            OnClick(e, "restoreButton", () => WindowState = WindowState == WindowState.Maximized ? WindowState.Normal : WindowState.Maximized);
+            OnClick(e, "closeButton", Close);
+            OnPressed(e, "topHorizontalGrip", p => BeginResizeDrag(WindowEdge.North, p));
+            OnPressed(e, "bottomHorizontalGrip", p => BeginResizeDrag(WindowEdge.South, p));
+            OnPressed(e, "leftVerticalGrip", p => BeginResizeDrag(WindowEdge.West, p));
+            OnPressed(e, "rightVerticalGrip", p => BeginResizeDrag(WindowEdge.East, p));
+            OnPressed(e, "topLeftGrip", p => BeginResizeDrag(WindowEdge.NorthWest, p));
+            OnPressed(e, "topRightGrip", p => BeginResizeDrag(WindowEdge.NorthEast, p));
+            OnPressed(e, "bottomLeftGrip", p => BeginResizeDrag(WindowEdge.SouthWest, p));
+            OnPressed(e, "bottomRightGrip", p => BeginResizeDrag(WindowEdge.SouthEast, p));
+        }
+
+        protected override void OnPropertyChanged(AvaloniaPropertyChangedEventArgs change)
+        {
+            base.OnPropertyChanged(change);
+            if (change.Property == WindowStateProperty)
+                PseudoClasses.Set(":maximised", WindowState == WindowState.Maximized);
+            else if (change.Property == HasClientDecorationsProperty)
+                SystemDecorations = HasClientDecorations ? SystemDecorations.None : SystemDecorations.Full;
+        }
+
+        static void OnClick(TemplateAppliedEventArgs e, string name, Action action)
+        {
+            if (e.NameScope.Find(name) is Button button) button.Click += (_, _) => action();
+        }
+
+        void OnPressed(TemplateAppliedEventArgs e, string name, Action<PointerPressedEventArgs> action)
+        {
+            if (e.NameScope.Find(name) is Control part)
+            {
+                part.PointerPressed += (_, p) =>
+                {
+                    if (p.GetCurrentPoint(this).Properties.IsLeftButtonPressed) action(p);
+                };
+            }
+        }
     }
 }
