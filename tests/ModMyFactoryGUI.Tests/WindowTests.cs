@@ -1,0 +1,42 @@
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.Threading;
+using ModMyFactoryGUI.ViewModels;
+using ModMyFactoryGUI.Views;
+using System.IO;
+using Xunit;
+
+namespace ModMyFactoryGUI.Tests
+{
+    /// <summary>
+    /// The main window's bounds across a restart.
+    /// </summary>
+    public class WindowTests
+    {
+        [AvaloniaFact]
+        public void MainWindowComesBackAsItWas()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "settings.json");
+            Program.Settings = new SettingManager(path);
+            var window = new MainWindow { DataContext = new MainWindowViewModel() };
+            window.Show();
+            window.Position = new PixelPoint(120, 80);
+            window.Width = 900;
+            window.Height = 700;
+            Dispatcher.UIThread.RunJobs();
+            window.WindowState = WindowState.Maximized;
+            window.Close();
+            Program.Settings.Save();
+
+            Program.Settings = new SettingManager(path);
+            window = new MainWindow { DataContext = new MainWindowViewModel() };
+            window.Show();
+            Assert.Equal(new PixelPoint(120, 80), window.Position);
+            Assert.Equal(new Size(900, 700), new Size(window.Width, window.Height));
+            Assert.Equal(WindowState.Maximized, window.WindowState);
+            window.Close();
+            Directory.Delete(Path.GetDirectoryName(path), true);
+        }
+    }
+}
