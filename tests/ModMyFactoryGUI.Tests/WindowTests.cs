@@ -1,16 +1,20 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
+using Avalonia.VisualTree;
+using ModMyFactoryGUI.Controls;
 using ModMyFactoryGUI.ViewModels;
 using ModMyFactoryGUI.Views;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ModMyFactoryGUI.Tests
 {
     /// <summary>
-    /// The main window's bounds across a restart.
+    /// The main window's bounds across a restart, and the search box's text.
     /// </summary>
     public class WindowTests
     {
@@ -37,6 +41,18 @@ namespace ModMyFactoryGUI.Tests
             Assert.Equal(WindowState.Maximized, window.WindowState);
             window.Close();
             Directory.Delete(Path.GetDirectoryName(path), true);
+        }
+
+        [AvaloniaFact]
+        public void SearchBoxTextReachesItsBinding()
+        {
+            var model = new ExportViewModel();
+            var window = new Window { Content = new ExportView { DataContext = model } };
+            window.Show();
+            window.GetVisualDescendants().OfType<SearchBox>().Single()
+                .GetVisualDescendants().OfType<TextBox>().Single().Focus();
+            window.KeyTextInput("mods");
+            Assert.Equal("mods", model.Filter);
         }
     }
 }

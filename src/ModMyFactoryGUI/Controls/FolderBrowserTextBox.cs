@@ -1,6 +1,8 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
+using Avalonia.Platform.Storage;
+using ModMyFactoryGUI.Controls.Icons;
 
 namespace ModMyFactoryGUI.Controls
 {
@@ -11,6 +13,18 @@ namespace ModMyFactoryGUI.Controls
     {
         public static readonly StyledProperty<string> TextProperty =
             AvaloniaProperty.Register<FolderBrowserTextBox, string>(nameof(Text), defaultBindingMode: BindingMode.TwoWay);
+
+        public FolderBrowserTextBox()
+        {
+            var button = new Button { Content = new OpenFolderIcon() };
+            button.Click += async (_, _) =>
+            {
+                var folders = await TopLevel.GetTopLevel(this).StorageProvider.OpenFolderPickerAsync(new FolderPickerOpenOptions());
+                if (folders.Count > 0) Text = folders[0].TryGetLocalPath();
+            };
+            DockPanel.SetDock(button, Dock.Right);
+            Content = new DockPanel { Children = { button, new TextBox { [!!TextBox.TextProperty] = this[!!TextProperty] } } };
+        }
 
         public string Text
         {

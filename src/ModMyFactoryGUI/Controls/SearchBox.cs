@@ -1,6 +1,7 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
+using ModMyFactoryGUI.Controls.Icons;
 
 namespace ModMyFactoryGUI.Controls
 {
@@ -11,6 +12,13 @@ namespace ModMyFactoryGUI.Controls
     {
         public static readonly StyledProperty<string> TextProperty =
             AvaloniaProperty.Register<SearchBox, string>(nameof(Text), defaultBindingMode: BindingMode.TwoWay);
+
+        public SearchBox()
+        {
+            var icon = new SearchIcon();
+            DockPanel.SetDock(icon, Dock.Left);
+            Content = new DockPanel { Children = { icon, new TextBox { [!!TextBox.TextProperty] = this[!!TextProperty] } } };
+        }
 
         public string Text
         {
