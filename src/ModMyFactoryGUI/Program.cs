@@ -14,7 +14,7 @@ namespace ModMyFactoryGUI
         /// The folder that holds the settings and the program's data.
         /// </summary>
         public static string DataDirectory { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ModMyFactoryGUI");
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "ModMyFactoryGUI");
 
         public static SettingManager Settings { get; set; } = new SettingManager(null);
 
