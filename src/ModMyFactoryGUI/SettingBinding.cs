@@ -2,6 +2,7 @@ using Avalonia;
 using Avalonia.Data;
 using Avalonia.Markup.Xaml;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace ModMyFactoryGUI
@@ -11,6 +12,9 @@ namespace ModMyFactoryGUI
     /// </summary>
     class SettingBinding : MarkupExtension
     {
+        // A binding holds its source weakly: each setting keeps its one source alive here.
+        static readonly Dictionary<string, SettingSource> Sources = new Dictionary<string, SettingSource>();
+
         public SettingBinding(string key)
         {
             Key = key;
@@ -24,7 +28,8 @@ namespace ModMyFactoryGUI
         {
             var target = serviceProvider.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget;
             var type = (target?.TargetProperty as AvaloniaProperty)?.PropertyType ?? typeof(object);
-            return new Binding(nameof(SettingSource.Value)) { Source = new SettingSource(Key, type), Mode = Mode };
+            if (!Sources.TryGetValue(Key, out var source)) Sources[Key] = source = new SettingSource(Key, type);
+            return new Binding(nameof(SettingSource.Value)) { Source = source, Mode = Mode };
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using Avalonia.VisualTree;
 using ModMyFactoryGUI.Controls;
 using ModMyFactoryGUI.ViewModels;
 using ModMyFactoryGUI.Views;
+using System;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -30,6 +31,7 @@ namespace ModMyFactoryGUI.Tests
             window.Height = 700;
             Dispatcher.UIThread.RunJobs();
             window.WindowState = WindowState.Maximized;
+            GC.Collect(); // as a long-running program does before it closes
             window.Close();
             Program.Settings.Save();
 
