@@ -1,3 +1,4 @@
+using Avalonia.Controls;
 using CompiledAvaloniaXaml;
 
 namespace ModMyFactoryGUI.Controls
@@ -10,6 +11,7 @@ namespace ModMyFactoryGUI.Controls
         public ModalWindowBase()
         {
             Styles.Add(BaseDarkTheme.CreateDialogStyles(null));
+            WindowStartupLocation = WindowStartupLocation.CenterOwner;
         }
     }
 }
