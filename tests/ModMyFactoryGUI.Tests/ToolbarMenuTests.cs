@@ -51,7 +51,7 @@ namespace ModMyFactoryGUI.Tests
             window.Show();
             try
             {
-                var german = viewModel.AvailableCultures.Single(culture => culture.Culture == "de");
+                var german = viewModel.AvailableCultures.Single(culture => culture.Name == "de");
                 german.SelectCommand.Execute(null);
 
                 var texts = window.GetVisualDescendants().OfType<TextBlock>().Select(text => text.Text).ToList();
@@ -59,7 +59,7 @@ namespace ModMyFactoryGUI.Tests
                 Assert.DoesNotContain("Manager", texts);
                 Assert.Equal("de", Program.Settings.Get<string>(Program.CultureSetting));
                 Assert.True(german.Selected);
-                Assert.False(viewModel.AvailableCultures.Single(culture => culture.Culture == "en").Selected);
+                Assert.False(viewModel.AvailableCultures.Single(culture => culture.Name == "en").Selected);
             }
             finally
             {

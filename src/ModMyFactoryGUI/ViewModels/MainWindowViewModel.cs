@@ -38,15 +38,18 @@ namespace ModMyFactoryGUI.ViewModels
             StartGameCommand = ReactiveCommand.Create(
                 () => SelectedFactorioInstance.Instance.Start(ModLibrary.ModsDirectory, []),
                 this.WhenAnyValue(x => x.SelectedFactorioInstance).Select(i => i != null));
-            AvailableCultures = LocaleManager.AvailableCultures.Select(culture => new CultureViewModel(culture, SelectCulture)).ToList();
-            foreach (var culture in AvailableCultures) culture.Selected = culture.Culture == LocaleManager.CurrentCulture;
-            AvailableThemes = App.Themes.Keys.Select(name => new ThemeViewModel(name, SelectTheme)).ToList();
+            AvailableCultures = LocaleManager.AvailableCultures
+                .Select(culture => (culture, name: LocaleManager.GetLanguageName(culture)))
+                .Select(language => new MenuOptionViewModel(language.culture, () => language.name, SelectCulture)).ToList();
+            foreach (var culture in AvailableCultures) culture.Selected = culture.Name == LocaleManager.CurrentCulture;
+            AvailableThemes = App.Themes.Keys
+                .Select(name => new MenuOptionViewModel(name, () => LocaleManager.GetText(name + "Theme"), SelectTheme)).ToList();
             foreach (var theme in AvailableThemes) theme.Selected = theme.Name == ((App)Application.Current)?.CurrentTheme;
         }
 
-        public IReadOnlyList<CultureViewModel> AvailableCultures { get; }
+        public IReadOnlyList<MenuOptionViewModel> AvailableCultures { get; }
 
-        public IReadOnlyList<ThemeViewModel> AvailableThemes { get; }
+        public IReadOnlyList<MenuOptionViewModel> AvailableThemes { get; }
 
         /// <summary>
         /// The installed mods and the modpacks, read at start.
@@ -84,14 +87,14 @@ namespace ModMyFactoryGUI.ViewModels
             set => this.RaiseAndSetIfChanged(ref _selectedTab, value);
         }
 
-        void SelectCulture(CultureViewModel selected)
+        void SelectCulture(MenuOptionViewModel selected)
         {
-            LocaleManager.SetCulture(selected.Culture);
-            Program.Settings.Set(Program.CultureSetting, selected.Culture);
+            LocaleManager.SetCulture(selected.Name);
+            Program.Settings.Set(Program.CultureSetting, selected.Name);
             foreach (var culture in AvailableCultures) culture.Selected = culture == selected;
         }
 
-        void SelectTheme(ThemeViewModel selected)
+        void SelectTheme(MenuOptionViewModel selected)
         {
             ((App)Application.Current).SetTheme(selected.Name);
             Program.Settings.Set(App.ThemeSetting, selected.Name);

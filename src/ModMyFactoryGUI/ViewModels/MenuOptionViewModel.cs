@@ -6,22 +6,25 @@ using System.Windows.Input;
 namespace ModMyFactoryGUI.ViewModels
 {
     /// <summary>
-    /// A colour theme of the Visual theme menu.
+    /// An entry of the Visual theme or Language menu: a check box with the entry's name, ticked while
+    /// the entry is the one chosen.
     /// </summary>
-    class ThemeViewModel : ViewModelBase
+    class MenuOptionViewModel : ViewModelBase
     {
+        readonly Func<string> _displayName;
         bool _selected;
 
-        public ThemeViewModel(string name, Action<ThemeViewModel> select)
+        public MenuOptionViewModel(string name, Func<string> displayName, Action<MenuOptionViewModel> select)
         {
             Name = name;
+            _displayName = displayName;
             SelectCommand = ReactiveCommand.Create(() => select(this));
             LocaleManager.CultureChanged += (sender, e) => this.RaisePropertyChanged(nameof(DisplayName));
         }
 
         public string Name { get; }
 
-        public string DisplayName => LocaleManager.GetText(Name + "Theme");
+        public string DisplayName => _displayName();
 
         public object Icon => null;
 
