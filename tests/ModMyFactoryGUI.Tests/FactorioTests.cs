@@ -76,6 +76,23 @@ namespace ModMyFactoryGUI.Tests
         }
 
         [Fact]
+        public void LauncherEscapesOptionsAsDesktopEntriesAsk()
+        {
+            var home = Environment.GetEnvironmentVariable("HOME");
+            Environment.SetEnvironmentVariable("HOME", _dir);
+            try
+            {
+                Shortcut.WriteDesktopFile("space", "Trains", @"/saves/a ""b"" $x\y%.zip", @"--opt C:\p 100%");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("HOME", home);
+            }
+            var exec = File.ReadAllLines(Path.Combine(_dir, "Desktop", "space.desktop")).Single(line => line.StartsWith("Exec="));
+            Assert.EndsWith(@" ""--instance"" ""space"" ""--modpack"" ""Trains"" ""--savegame"" ""/saves/a \\""b\\"" \\$x\\\\y%%.zip"" -- --opt C:\\p 100%%", exec);
+        }
+
+        [Fact]
         public void CanCreateFollowsTickedOptions()
         {
             var shortcut = new ShortcutPropertiesViewModel(null, ModLibrary.Load().Modpacks);

@@ -33,9 +33,9 @@ namespace ModMyFactoryGUI.Factorio
             options.AddRange([InstanceOption, instance]);
             if (modpack != null) options.AddRange([ModpackOption, modpack]);
             if (savegame != null) options.AddRange([SavegameOption, savegame]);
-            // Quoted as the desktop entry format asks; each escaping backslash doubled for its string rule.
-            var exec = string.Join(" ", options.Select(o => "\"" + Regex.Replace(o, "[\"`$\\\\]", @"\\$0").Replace("%", "%%") + "\""));
-            if (customArgs != null) exec += $" {CustomArgsSeparator} {customArgs.Replace("%", "%%")}";
+            // Quoted as the desktop entry format asks, then every backslash doubled for its string rule.
+            var exec = string.Join(" ", options.Select(o => "\"" + Regex.Replace(o, "[\"`$\\\\]", @"\$0").Replace(@"\", @"\\").Replace("%", "%%") + "\""));
+            if (customArgs != null) exec += $" {CustomArgsSeparator} {customArgs.Replace(@"\", @"\\").Replace("%", "%%")}";
 
             var desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory, Environment.SpecialFolderOption.Create);
             var path = Path.Combine(desktop, instance + ".desktop");
