@@ -25,9 +25,9 @@ namespace ModMyFactoryGUI
         public static int Main(string[] args)
         {
             Settings = new SettingManager(Path.Combine(DataDirectory, "settings.json"));
-            LocaleManager.SetCulture(Settings.Get(CultureSetting, LocaleManager.DefaultCulture));
             // Started by a desktop launcher: start Factorio without a window.
             if (args.Length > 0 && args[0] == Factorio.Shortcut.InstanceOption) return Factorio.Shortcut.Run(args);
+            LocaleManager.SetCulture(Settings.Get(CultureSetting, LocaleManager.DefaultCulture));
             int result = BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
             Settings.Save();
             return result;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -11,19 +10,15 @@ namespace ModMyFactoryGUI
     class SettingManager
     {
         readonly string _path;
-        readonly Dictionary<string, JsonNode> _values;
+        readonly JsonObject _values = new JsonObject();
 
         public SettingManager(string path)
         {
             _path = path;
-            _values = new Dictionary<string, JsonNode>();
             if (path is null || !File.Exists(path)) return;
             try
             {
-                if (JsonNode.Parse(File.ReadAllText(path)) is JsonObject obj)
-                {
-                    foreach (var pair in obj) _values[pair.Key] = pair.Value?.DeepClone();
-                }
+                if (JsonNode.Parse(File.ReadAllText(path)) is JsonObject values) _values = values;
             }
             catch (JsonException)
             {
@@ -35,7 +30,7 @@ namespace ModMyFactoryGUI
 
         public object Get(string key, System.Type type, object defaultValue)
         {
-            if (!_values.TryGetValue(key, out var node) || node is null) return defaultValue;
+            if (_values[key] is not JsonNode node) return defaultValue;
             try
             {
                 return node.Deserialize(type) ?? defaultValue;
@@ -53,10 +48,8 @@ namespace ModMyFactoryGUI
 
         public void Save()
         {
-            var obj = new JsonObject();
-            foreach (var pair in _values) obj[pair.Key] = pair.Value?.DeepClone();
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(_path)));
-            File.WriteAllText(_path, obj.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+            File.WriteAllText(_path, _values.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
         }
     }
 }

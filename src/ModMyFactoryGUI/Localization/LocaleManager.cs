@@ -14,8 +14,8 @@ namespace ModMyFactoryGUI.Localization
     {
         public const string DefaultCulture = "en";
 
-        static Dictionary<string, string> _default;
-        static Dictionary<string, string> _current;
+        static readonly Dictionary<string, string> _default = Load(DefaultCulture);
+        static Dictionary<string, string> _current = _default;
 
         /// <summary>
         /// Raised after the current language changed.
@@ -54,8 +54,6 @@ namespace ModMyFactoryGUI.Localization
         /// </summary>
         public static string GetText(string key)
         {
-            _default ??= Load(DefaultCulture);
-            _current ??= _default;
             if (key is null) return null;
             if (_current.TryGetValue(key, out var text) || _default.TryGetValue(key, out text)) return text;
             return key;
@@ -63,7 +61,6 @@ namespace ModMyFactoryGUI.Localization
 
         public static void SetCulture(string culture)
         {
-            _default ??= Load(DefaultCulture);
             _current = culture == DefaultCulture ? _default : Load(culture);
             CurrentCulture = culture;
             CultureChanged?.Invoke(null, EventArgs.Empty);

@@ -38,13 +38,15 @@ namespace ModMyFactoryGUI.ViewModels
             StartGameCommand = ReactiveCommand.Create(
                 () => SelectedFactorioInstance.Instance.Start(ModLibrary.ModsDirectory, []),
                 this.WhenAnyValue(x => x.SelectedFactorioInstance).Select(i => i != null));
-            AvailableCultures = LocaleManager.AvailableCultures
-                .Select(culture => (culture, name: LocaleManager.GetLanguageName(culture)))
-                .Select(language => new MenuOptionViewModel(language.culture, () => language.name, SelectCulture)).ToList();
-            foreach (var culture in AvailableCultures) culture.Selected = culture.Name == LocaleManager.CurrentCulture;
+            AvailableCultures = LocaleManager.AvailableCultures.Select(culture =>
+            {
+                var languageName = LocaleManager.GetLanguageName(culture);
+                return new MenuOptionViewModel(culture, () => languageName, SelectCulture);
+            }).ToList();
+            Tick(AvailableCultures, LocaleManager.CurrentCulture);
             AvailableThemes = App.Themes.Keys
                 .Select(name => new MenuOptionViewModel(name, () => LocaleManager.GetText(name + "Theme"), SelectTheme)).ToList();
-            foreach (var theme in AvailableThemes) theme.Selected = theme.Name == ((App)Application.Current)?.CurrentTheme;
+            Tick(AvailableThemes, ((App)Application.Current)?.CurrentTheme);
         }
 
         public IReadOnlyList<MenuOptionViewModel> AvailableCultures { get; }
@@ -91,14 +93,22 @@ namespace ModMyFactoryGUI.ViewModels
         {
             LocaleManager.SetCulture(selected.Name);
             Program.Settings.Set(Program.CultureSetting, selected.Name);
-            foreach (var culture in AvailableCultures) culture.Selected = culture == selected;
+            Tick(AvailableCultures, selected.Name);
         }
 
         void SelectTheme(MenuOptionViewModel selected)
         {
             ((App)Application.Current).SetTheme(selected.Name);
             Program.Settings.Set(App.ThemeSetting, selected.Name);
-            foreach (var theme in AvailableThemes) theme.Selected = theme == selected;
+            Tick(AvailableThemes, selected.Name);
+        }
+
+        /// <summary>
+        /// Ticks the named entry of a menu alone.
+        /// </summary>
+        static void Tick(IEnumerable<MenuOptionViewModel> options, string name)
+        {
+            foreach (var option in options) option.Selected = option.Name == name;
         }
 
         public bool IsDownloading => false;
