@@ -24,17 +24,24 @@ namespace ModMyFactoryGUI.ViewModels
         /// </summary>
         public const string SelectedInstanceKey = "selected_factorio_instance";
 
+        ManagerViewModel _managerViewModel;
+        ExportViewModel _exportViewModel;
+        FactorioViewModel _factorioViewModel;
         FactorioInstanceViewModel _selectedFactorioInstance;
         object _selectedTab;
 
         public MainWindowViewModel()
         {
-            Library = ModLibrary.Load();
-            ManagerViewModel = new ManagerViewModel(Library);
-            ExportViewModel = new ExportViewModel(Library.Modpacks);
-            FactorioViewModel = new FactorioViewModel(FactorioInstance.FindAll(), Library.Modpacks);
-            SelectedFactorioInstance = FactorioViewModel.Instances
-                .FirstOrDefault(i => i.Name == Program.Settings.Get<string>(SelectedInstanceKey));
+            LoadLists();
+            Downloads = new DownloadQueue(LoadLists);
+            Downloads.PropertyChanged += (_, _) =>
+            {
+                foreach (var name in new[] { nameof(IsDownloading), nameof(DownloadProgress), nameof(DownloadDescription),
+                    nameof(ShowDownloadQueueLength), nameof(DownloadQueueLength) })
+                    this.RaisePropertyChanged(name);
+            };
+            OnlineModsViewModel = new OnlineModsViewModel(Downloads);
+            SettingsViewModel = new SettingsViewModel(LoadLists, () => OnlineModsViewModel.Mods = null);
             StartGameCommand = ReactiveCommand.Create(
                 () => SelectedFactorioInstance.Instance.Start(ModLibrary.ModsDirectory, []),
                 this.WhenAnyValue(x => x.SelectedFactorioInstance).Select(i => i != null));
@@ -53,20 +60,32 @@ namespace ModMyFactoryGUI.ViewModels
 
         public IReadOnlyList<MenuOptionViewModel> AvailableThemes { get; }
 
+        public ManagerViewModel ManagerViewModel
+        {
+            get => _managerViewModel;
+            private set => this.RaiseAndSetIfChanged(ref _managerViewModel, value);
+        }
+
+        public OnlineModsViewModel OnlineModsViewModel { get; }
+
+        public FactorioViewModel FactorioViewModel
+        {
+            get => _factorioViewModel;
+            private set => this.RaiseAndSetIfChanged(ref _factorioViewModel, value);
+        }
+
+        public ExportViewModel ExportViewModel
+        {
+            get => _exportViewModel;
+            private set => this.RaiseAndSetIfChanged(ref _exportViewModel, value);
+        }
+
+        public SettingsViewModel SettingsViewModel { get; }
+
         /// <summary>
-        /// The installed mods and the modpacks, read at start.
+        /// The mods being downloaded from the mod portal.
         /// </summary>
-        public ModLibrary Library { get; }
-
-        public ManagerViewModel ManagerViewModel { get; }
-
-        public OnlineModsViewModel OnlineModsViewModel { get; } = new OnlineModsViewModel();
-
-        public FactorioViewModel FactorioViewModel { get; }
-
-        public ExportViewModel ExportViewModel { get; }
-
-        public SettingsViewModel SettingsViewModel { get; } = new SettingsViewModel();
+        public DownloadQueue Downloads { get; }
 
         public FactorioInstanceViewModel SelectedFactorioInstance
         {
@@ -87,6 +106,20 @@ namespace ModMyFactoryGUI.ViewModels
         {
             get => _selectedTab;
             set => this.RaiseAndSetIfChanged(ref _selectedTab, value);
+        }
+
+        /// <summary>
+        /// Reads the installed mods, the modpacks and the Factorio instances from the folders now set, and
+        /// chooses the saved instance again.
+        /// </summary>
+        void LoadLists()
+        {
+            var selected = Program.Settings.Get<string>(SelectedInstanceKey);
+            var library = ModLibrary.Load();
+            ManagerViewModel = new ManagerViewModel(library);
+            ExportViewModel = new ExportViewModel(library.Modpacks);
+            FactorioViewModel = new FactorioViewModel(FactorioInstance.FindAll(), library.Modpacks);
+            SelectedFactorioInstance = FactorioViewModel.Instances.FirstOrDefault(i => i.Name == selected);
         }
 
         void SelectCulture(MenuOptionViewModel selected)
@@ -111,15 +144,15 @@ namespace ModMyFactoryGUI.ViewModels
             foreach (var option in options) option.Selected = option.Name == name;
         }
 
-        public bool IsDownloading => false;
+        public bool IsDownloading => Downloads.Current != null;
 
-        public double DownloadProgress => 0;
+        public double DownloadProgress => Downloads.Progress;
 
-        public string DownloadDescription => null;
+        public string DownloadDescription => Downloads.Current?.Title;
 
-        public bool ShowDownloadQueueLength => false;
+        public bool ShowDownloadQueueLength => Downloads.Length > 0;
 
-        public int DownloadQueueLength => 0;
+        public int DownloadQueueLength => Downloads.Length;
 
         public ICommand OpenAboutWindowCommand { get; } = ReactiveCommand.CreateFromTask(OpenAboutWindowAsync);
 

@@ -1,3 +1,4 @@
+using Avalonia.Interactivity;
 using Avalonia.Markup.Xaml;
 using ModMyFactoryGUI.ViewModels;
 
@@ -16,6 +17,15 @@ namespace ModMyFactoryGUI.Views
         private void InitializeComponent()
         {
             AvaloniaXamlLoader.Load(this);
+        }
+
+        /// <summary>
+        /// Loads the mod list when the tab is shown and none is loaded.
+        /// </summary>
+        protected override void OnLoaded(RoutedEventArgs e)
+        {
+            base.OnLoaded(e);
+            if (ViewModel is { Mods: null, IsLoading: false }) _ = ViewModel.LoadAsync();
         }
     }
 }
