@@ -64,17 +64,19 @@ namespace ModMyFactoryGUI.Mods
                 Current = mod;
                 Progress = 0;
                 this.RaisePropertyChanged(nameof(Length));
-                var path = Path.Combine(ModLibrary.ModsDirectory, mod.FileName);
+                var directory = ModLibrary.ModsDirectory;
+                var path = Path.Combine(directory, mod.FileName);
+                var part = path + ".part";
                 try
                 {
-                    Directory.CreateDirectory(ModLibrary.ModsDirectory);
-                    await ModPortal.DownloadAsync(mod.DownloadUrl, path + ".part", progress => Progress = progress);
-                    File.Move(path + ".part", path, true);
+                    Directory.CreateDirectory(directory);
+                    await ModPortal.DownloadAsync(mod.DownloadUrl, part, progress => Progress = progress);
+                    File.Move(part, path, true);
                     _downloaded();
                 }
                 catch (Exception)
                 {
-                    File.Delete(path + ".part");
+                    File.Delete(part);
                 }
             }
             Current = null;

@@ -1,6 +1,5 @@
 using ModMyFactoryGUI.Factorio;
 using ModMyFactoryGUI.Mods;
-using ReactiveUI;
 using System;
 
 namespace ModMyFactoryGUI.ViewModels
