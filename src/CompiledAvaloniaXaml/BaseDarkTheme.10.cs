@@ -178,8 +178,10 @@ namespace CompiledAvaloniaXaml
                 ((global::Avalonia.StyledElement)vl13).Name = "icon";
 				rootObject = vl13;
 				ctx.AvaloniaNameScope.Register("icon", rootObject);
+                var bind14 = new global::Avalonia.Data.TemplateBinding(global::Avalonia.Controls.Window.IconProperty) { Converter = global::ModMyFactoryGUI.Controls.IconImageConverter.Converter }.ProvideValue();
+                global::Avalonia.AvaloniaObjectExtensions.Bind((global::Avalonia.AvaloniaObject)vl13, global::Avalonia.Controls.Image.SourceProperty, bind14, (object)null);
                 ((global::Avalonia.Layout.Layoutable)vl13).Height = 24.0;
-                ((global::Avalonia.Layout.Layoutable)vl13).Width = 0.0;
+                ((global::Avalonia.Layout.Layoutable)vl13).Width = 24.0;
                 ((global::Avalonia.Layout.Layoutable)vl13).Margin = global::Avalonia.Thickness.Parse("5");
                 global::Avalonia.Controls.DockPanel.SetDock((global::Avalonia.Controls.Control)vl13, global::Avalonia.Controls.Dock.Left);
                 ((global::System.ComponentModel.ISupportInitialize)vb26).EndInit();

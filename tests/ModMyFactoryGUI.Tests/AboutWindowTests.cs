@@ -1,7 +1,12 @@
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.VisualTree;
 using ModMyFactoryGUI.ViewModels;
+using ModMyFactoryGUI.Views;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace ModMyFactoryGUI.Tests
@@ -21,6 +26,18 @@ namespace ModMyFactoryGUI.Tests
             Assert.DoesNotContain(vm.AssemblyVersions, a => a.AssemblyName == "System.Runtime");
             Assert.Equal(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Changelog.md")), vm.Changelog);
             Assert.Contains("## " + vm.GUIVersion, vm.Changelog);
+        }
+
+        [AvaloniaFact]
+        public void DialogTitleBarShowsTheWindowIcon()
+        {
+            var window = new AboutWindow();
+            window.Show();
+            window.UpdateLayout();
+            var icon = window.GetVisualDescendants().OfType<Image>().Single(i => i.Name == "icon");
+            Assert.NotNull(icon.Source);
+            Assert.True(icon.Bounds.Width > 0);
+            window.Close();
         }
 
         [Fact]
