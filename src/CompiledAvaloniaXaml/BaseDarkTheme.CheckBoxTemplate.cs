@@ -31,7 +31,7 @@ namespace CompiledAvaloniaXaml
         // The namespace provider and the resource URI go to the context, so relative lookups
         // inside the template resolve against this styles file.
         XamlIlContext.Context<Avalonia.Styling.Styles> ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(prov, new object[]{
-          (object)CompiledAvaloniaXaml.BaseDarkTheme.CheckBoxSingleton.Singleton}, "avares://ModMyFactoryGUI/Assets/Styles/CheckBox.xaml");
+          (object)CompiledAvaloniaXaml.BaseDarkTheme.CheckBoxNamespaceInfo.Singleton}, "avares://ModMyFactoryGUI/Assets/Styles/CheckBox.xaml");
         object rootObject;
         
         // With a null provider nothing is looked up and the context's RootObject stays unset. The
@@ -335,7 +335,7 @@ namespace CompiledAvaloniaXaml
             /// Supplies the XML-namespace-to-CLR mapping that the context uses to resolve type
             /// names during template building.
             /// </summary>
-            public class ComboBoxItemSingleton : global::Avalonia.Markup.Xaml.XamlIl.Runtime.IAvaloniaXamlIlXmlNamespaceInfoProvider {
+            public class ComboBoxItemNamespaceInfo : global::Avalonia.Markup.Xaml.XamlIl.Runtime.IAvaloniaXamlIlXmlNamespaceInfoProvider {
               internal System.Collections.Generic.IReadOnlyDictionary<string, System.Collections.Generic.IReadOnlyList<global::Avalonia.Markup.Xaml.XamlIl.Runtime.AvaloniaXamlIlXmlNamespaceInfo>> _services;
               public static global::Avalonia.Markup.Xaml.XamlIl.Runtime.IAvaloniaXamlIlXmlNamespaceInfoProvider Singleton;
               public virtual System.Collections.Generic.IReadOnlyDictionary<string, System.Collections.Generic.IReadOnlyList<global::Avalonia.Markup.Xaml.XamlIl.Runtime.AvaloniaXamlIlXmlNamespaceInfo>> XmlNamespaces {
@@ -343,7 +343,7 @@ namespace CompiledAvaloniaXaml
                   return _services;
                 }
               }
-              public ComboBoxItemSingleton() {
+              public ComboBoxItemNamespaceInfo() {
                 // The map is keyed by XML prefix. Only one prefix entry is registered below.
                 var dict0 = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.IReadOnlyList<global::Avalonia.Markup.Xaml.XamlIl.Runtime.AvaloniaXamlIlXmlNamespaceInfo>> ();
                 _services = dict0;
@@ -383,8 +383,8 @@ namespace CompiledAvaloniaXaml
               /// The static constructor creates the shared instance once, before Singleton is first
               /// read.
               /// </summary>
-              static ComboBoxItemSingleton() {
-            Singleton = new BaseDarkTheme.ComboBoxItemSingleton();
+              static ComboBoxItemNamespaceInfo() {
+            Singleton = new BaseDarkTheme.ComboBoxItemNamespaceInfo();
             }
           }
         }

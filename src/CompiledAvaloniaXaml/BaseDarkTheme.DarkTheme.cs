@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void PopulateBaseDarkTheme(IServiceProvider serviceProvider, Style style)
         {
-            var context = new XamlIlContext.Context<Style>(serviceProvider, new object[] { SingletonHolder.Singleton },
+            var context = new XamlIlContext.Context<Style>(serviceProvider, new object[] { BaseDarkNamespaceInfo.Singleton },
                 "avares://ModMyFactoryGUI/bin/Debug/netcoreapp3.0/themes/BaseDark.xaml");
             context.RootObject = style;
             context.IntermediateRoot = style;

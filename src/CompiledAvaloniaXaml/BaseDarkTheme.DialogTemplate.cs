@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
 			{
 				// The context carries the parent stack, the name scope and the resource lookup
 				// that the later DynamicResource and brush conversions read through ctx.
-				var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[1] { BaseDarkTheme.DialogSingleton.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Dialog.xaml");
+				var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[1] { BaseDarkTheme.DialogNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Dialog.xaml");
 				object rootObject;
 				// A null provider or a provider with no IRootObjectProvider leaves ctx.RootObject
 				// unset. Otherwise the root is cast to Styles, and a root of any other type throws

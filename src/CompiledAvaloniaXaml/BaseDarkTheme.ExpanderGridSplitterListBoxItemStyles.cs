@@ -7,7 +7,7 @@ namespace CompiledAvaloniaXaml
             // The context carries the service provider, the name scope and the resource URI. Every
             // markup extension and deferred template below resolves against it, so it must be
             // created before any style is built.
-            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ ExpanderXamlScope.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Expander.xaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ ExpanderNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Expander.xaml");
             // RootObject and IntermediateRoot both point at the caller's collection. Styles are
             // added straight into rootStyles and no copy is made.
             @__avalonia_xaml_context.RootObject = rootStyles; @__avalonia_xaml_context.IntermediateRoot = rootStyles;
@@ -108,7 +108,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void BuildGridSplitterStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles rootStyles)
         {
-            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ GridSplitterXamlScope.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/GridSplitter.xaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ GridSplitterNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/GridSplitter.xaml");
             @__avalonia_xaml_context.RootObject = rootStyles; @__avalonia_xaml_context.IntermediateRoot = rootStyles;
             var styles = rootStyles;
             var obj0 = styles;
@@ -201,7 +201,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         public static void BuildListBoxItemStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles rootStyles)
         {
-            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ ListBoxItemXamlScope.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ListBoxItem.xaml");
+            XamlIlContext.Context<global::Avalonia.Styling.Styles> @__avalonia_xaml_context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[]{ ListBoxItemNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ListBoxItem.xaml");
             @__avalonia_xaml_context.RootObject = rootStyles; @__avalonia_xaml_context.IntermediateRoot = rootStyles;
             var styles = rootStyles;
             var obj0 = styles;

@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
             // The context is created first because every later extension, converter and template
             // factory resolves resources and relative URIs through it, so the parent stack it
             // holds must start at the root.
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { LoadingAnimationResources.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/LoadingAnimation.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { LoadingAnimationNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/LoadingAnimation.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             // Each PushParent below is matched by a PopParent. The stack must mirror the nesting
@@ -74,7 +74,7 @@ namespace CompiledAvaloniaXaml
 
         public static void BuildLoadingIndicatorStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { LoadingIndicatorResources.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/LoadingIndicator.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { LoadingIndicatorNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/LoadingIndicator.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -123,7 +123,7 @@ namespace CompiledAvaloniaXaml
 
         public static void BuildMenuItemStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MenuItemResources.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/MenuItem.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MenuItemNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/MenuItem.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -268,7 +268,7 @@ namespace CompiledAvaloniaXaml
 
         public static void BuildRadioButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { RadioButtonResources.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/RadioButton.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { RadioButtonNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/RadioButton.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

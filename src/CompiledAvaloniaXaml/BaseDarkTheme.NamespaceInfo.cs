@@ -17,22 +17,20 @@ namespace CompiledAvaloniaXaml
                 = new Dictionary<string, IReadOnlyList<AvaloniaXamlIlXmlNamespaceInfo>>();
         }
 
-        private class CheckBoxSingleton : EmptyNamespaceInfo { }
-        private class DialogSingleton : EmptyNamespaceInfo { }
-        private class ExpanderXamlScope : EmptyNamespaceInfo { }
-        private class GridSplitterXamlScope : EmptyNamespaceInfo { }
-        private class ListBoxItemXamlScope : EmptyNamespaceInfo { }
-        private class LoadingAnimationResources : EmptyNamespaceInfo { }
-        private class LoadingIndicatorResources : EmptyNamespaceInfo { }
-        private class MenuItemResources : EmptyNamespaceInfo { }
-        private class RadioButtonResources : EmptyNamespaceInfo { }
+        private class CheckBoxNamespaceInfo : EmptyNamespaceInfo { }
+        private class DialogNamespaceInfo : EmptyNamespaceInfo { }
+        private class ExpanderNamespaceInfo : EmptyNamespaceInfo { }
+        private class GridSplitterNamespaceInfo : EmptyNamespaceInfo { }
+        private class ListBoxItemNamespaceInfo : EmptyNamespaceInfo { }
+        private class LoadingAnimationNamespaceInfo : EmptyNamespaceInfo { }
+        private class LoadingIndicatorNamespaceInfo : EmptyNamespaceInfo { }
+        private class MenuItemNamespaceInfo : EmptyNamespaceInfo { }
+        private class RadioButtonNamespaceInfo : EmptyNamespaceInfo { }
         private class TextBoxNamespaceInfo : EmptyNamespaceInfo { }
         private class ToolbarNamespaceInfo : EmptyNamespaceInfo { }
-        private class ToolbarItemNamespaceInfo : EmptyNamespaceInfo { }
-        private class SingletonValueHolder : EmptyNamespaceInfo { }
-        private class SingletonHolder : EmptyNamespaceInfo { }
-        private class SingletonHolder2 : EmptyNamespaceInfo { }
-        private class AvaloniaXmlNamespaceProvider : EmptyNamespaceInfo { }
-        private class hx : EmptyNamespaceInfo { }
+        private class WindowNamespaceInfo : EmptyNamespaceInfo { }
+        private class BaseDarkNamespaceInfo : EmptyNamespaceInfo { }
+        private class BaseLightNamespaceInfo : EmptyNamespaceInfo { }
+        private class ScrollBarNamespaceInfo : EmptyNamespaceInfo { }
     }
 }

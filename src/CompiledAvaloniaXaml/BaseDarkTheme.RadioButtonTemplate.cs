@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
         class RadioButtonTemplate {
             public static object Build(IServiceProvider rootServiceProvider)
             {
-                var context = new XamlIlContext.Context<Styles>(rootServiceProvider, new object[] { RadioButtonResources.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/RadioButton.xaml");
+                var context = new XamlIlContext.Context<Styles>(rootServiceProvider, new object[] { RadioButtonNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/RadioButton.xaml");
                 if (rootServiceProvider != null)
                 {
                     var service = rootServiceProvider.GetService(typeof(IRootObjectProvider));

@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml {
         private const string ScrollBarUri = "avares://ModMyFactoryGUI/Assets/Styles/ScrollBar.xaml";
 
         private static XamlIlContext.Context<Styles> CreateContext(IServiceProvider serviceProvider) {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { hx.Singleton }, ScrollBarUri);
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ScrollBarNamespaceInfo.Singleton }, ScrollBarUri);
             if (serviceProvider != null) {
                 object rootProvider = serviceProvider.GetService(typeof(IRootObjectProvider));
                 if (rootProvider != null) {

@@ -28,7 +28,7 @@ namespace CompiledAvaloniaXaml
             {
                 // The resource URI names the style file this tree comes from, and it is used when
                 // resolving relative resources.
-                var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { AvaloniaXmlNamespaceProvider.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Toolbar.xaml");
+                var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ToolbarNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Toolbar.xaml");
                 if (serviceProvider != null)
                 {
                     object rootObject = serviceProvider.GetService(typeof(IRootObjectProvider));
@@ -70,7 +70,7 @@ namespace CompiledAvaloniaXaml
         /// namespace under several assemblies, because its types are split across them, and "x"
         /// maps to nothing.
         /// </summary>
-        public class XmlNamespaceInfoProvider : IAvaloniaXamlIlXmlNamespaceInfoProvider
+        public class ToolbarItemNamespaceInfo : IAvaloniaXamlIlXmlNamespaceInfoProvider
         {
             internal IReadOnlyDictionary<string, IReadOnlyList<AvaloniaXamlIlXmlNamespaceInfo>> _services;
             public static IAvaloniaXamlIlXmlNamespaceInfoProvider Singleton;
@@ -86,7 +86,7 @@ namespace CompiledAvaloniaXaml
                 }
             }
 
-            public XmlNamespaceInfoProvider()
+            public ToolbarItemNamespaceInfo()
             {
                 _services = new Dictionary<string, IReadOnlyList<AvaloniaXamlIlXmlNamespaceInfo>>
                 {
@@ -136,9 +136,9 @@ namespace CompiledAvaloniaXaml
             /// <summary>
             /// Creates the shared instance once, before its first use.
             /// </summary>
-            static XmlNamespaceInfoProvider()
+            static ToolbarItemNamespaceInfo()
             {
-                Singleton = new XmlNamespaceInfoProvider();
+                Singleton = new ToolbarItemNamespaceInfo();
             }
         }
 
@@ -150,7 +150,7 @@ namespace CompiledAvaloniaXaml
             /// </summary>
             public static object Build(IServiceProvider serviceProvider)
             {
-                var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { XmlNamespaceInfoProvider.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ToolbarItem.xaml");
+                var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ToolbarItemNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ToolbarItem.xaml");
                 if (serviceProvider != null)
                 {
                     object rootObject = serviceProvider.GetService(typeof(IRootObjectProvider));

@@ -16,7 +16,7 @@ namespace CompiledAvaloniaXaml
         {
             // The context carries the service provider, the root object and the resource URI.
             // Markup extensions use it to find resources and parents while the styles are built.
-            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { global::CompiledAvaloniaXaml.BaseDarkTheme.SingletonValueHolder.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Window.xaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(sp, new object[] { global::CompiledAvaloniaXaml.BaseDarkTheme.WindowNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Window.xaml");
             context.RootObject = obj;
             context.IntermediateRoot = obj;
             var objCast30 = obj;

@@ -57,7 +57,7 @@ namespace CompiledAvaloniaXaml
         {
             // The context records the resource path of the source file and the singleton as its
             // root object; every style created below is registered under it.
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { CheckBoxSingleton.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/CheckBox.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { CheckBoxNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/CheckBox.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             // The Styles collection stays as the outermost parent until the matching PopParent at
@@ -138,7 +138,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateComboBoxItemStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ComboBoxItemSingleton.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ComboBoxItem.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ComboBoxItemNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/ComboBoxItem.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -190,7 +190,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateDialogStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DialogSingleton.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Dialog.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DialogNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/Assets/Styles/Dialog.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
