@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class BaseDarkTheme
     {
-        private class FillRectangleStyleBuilder
+        private class MinimiseIconTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {
@@ -28,7 +28,7 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private class StrokeRectanglePanelBuilder
+        private class MaximiseIconTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {
@@ -50,7 +50,7 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private class RectangleStackPanelBuilder
+        private class RestoreIconTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {
@@ -87,7 +87,7 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private class PathStackPanelBuilder
+        private class CloseIconTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {

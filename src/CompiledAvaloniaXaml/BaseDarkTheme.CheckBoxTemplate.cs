@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
       /// Builds the checkbox template tree: a Grid whose Auto column holds the 18-pixel box and
       /// whose star column holds the label.
       /// </summary>
-      class CheckBoxTemplateFactory  {
+      class CheckBoxTemplate  {
         /// <summary>
         /// Returns the Grid root. Every BeginInit on a built object is paired with an EndInit after
         /// its children are attached.

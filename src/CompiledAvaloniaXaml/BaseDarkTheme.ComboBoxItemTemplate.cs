@@ -3,7 +3,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class BaseDarkTheme
     {
-        private class ComboBoxItemTemplateFactory
+        private class ComboBoxItemTemplate
         {
             /// <summary>
             /// Builds the single presenter that forms the item's visual tree.

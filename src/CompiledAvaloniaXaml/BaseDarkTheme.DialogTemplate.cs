@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
 		/// are set and EndInit after, so the init calls must stay paired and nested in the same
 		/// order as the tree.
 		/// </summary>
-		private class DialogStylesBuilder
+		private class DialogTemplate
 		{
 			/// <summary>
 			/// Returns the outer Border. The serviceProvider may be null, in which case no root

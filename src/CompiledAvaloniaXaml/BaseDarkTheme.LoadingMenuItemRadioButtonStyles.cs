@@ -152,7 +152,7 @@ namespace CompiledAvaloniaXaml
             menuItemTemplateSetter.Property = TemplatedControl.TemplateProperty;
             var menuItemTemplate = new ControlTemplate();
             context.PushParent(menuItemTemplate);
-            menuItemTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(AccessTextBuilders.Build), context);
+            menuItemTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(ToolbarItemTemplate.Build), context);
             context.PopParent();
             menuItemTemplateSetter.Value = menuItemTemplate;
             context.PopParent();

@@ -14,7 +14,7 @@ namespace CompiledAvaloniaXaml
         /// Builds the TextBox template: a border with an optional label docked on top, and a
         /// scrolling text area wrapped in validation errors.
         /// </summary>
-        private class TextBoxStyleBuilder
+        private class TextBoxTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {

@@ -92,7 +92,7 @@ namespace CompiledAvaloniaXaml
             textBoxStyle.Setters.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = Thickness.Parse("4,1") });
 
             var templateSetter = new Setter { Property = TemplatedControl.TemplateProperty };
-            templateSetter.Value = CreateStyleTemplate(context, templateSetter, TextBoxStyleBuilder.Build);
+            templateSetter.Value = CreateStyleTemplate(context, templateSetter, TextBoxTemplate.Build);
             textBoxStyle.Setters.Add(templateSetter);
 
             context.PopParent();
@@ -101,7 +101,7 @@ namespace CompiledAvaloniaXaml
             var pointerOverStyle = new Style();
             context.PushParent(pointerOverStyle);
             // Targets the Border named "border" inside the text box template, so the template
-            // built by TextBoxTemplateBuilder must contain a Border with exactly that name or
+            // built by TextBoxTemplate must contain a Border with exactly that name or
             // these state styles match nothing.
             pointerOverStyle.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.OfType(null, typeof(TextBox)), ":pointerover")), typeof(Border)), "border");
             var pointerOverBorderSetter = new Setter { Property = Border.BorderBrushProperty };
@@ -176,7 +176,7 @@ namespace CompiledAvaloniaXaml
             toolbarStyle.Setters.Add(new Setter
             {
                 Property = TemplatedControl.TemplateProperty,
-                Value = new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ToolbarBuilder.Build, context) }
+                Value = new ControlTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ToolbarTemplate.Build, context) }
             });
             rootStyles.Add(toolbarStyle);
 
@@ -212,7 +212,7 @@ namespace CompiledAvaloniaXaml
             itemStyle.Setters.Add(new Setter { Property = TemplatedControl.BorderBrushProperty, Value = Brush.Parse("Transparent") });
             itemStyle.Setters.Add(new Setter { Property = TemplatedControl.BorderThicknessProperty, Value = Thickness.Parse("0") });
             var itemTemplateSetter = new Setter { Property = TemplatedControl.TemplateProperty };
-            itemTemplateSetter.Value = CreateStyleTemplate(context, itemTemplateSetter, AccessTextBuilders.Build);
+            itemTemplateSetter.Value = CreateStyleTemplate(context, itemTemplateSetter, ToolbarItemTemplate.Build);
             itemStyle.Setters.Add(itemTemplateSetter);
             context.PopParent();
             rootStyles.Add(itemStyle);
@@ -237,7 +237,7 @@ namespace CompiledAvaloniaXaml
             var childTemplateSetter = new Setter { Property = TemplatedControl.TemplateProperty };
             // Replaces the plain item template for toolbar children, so the "root" Border and
             // "arrow" Path targeted below come from this template.
-            childTemplateSetter.Value = CreateStyleTemplate(context, childTemplateSetter, BorderTemplateFactory.Build);
+            childTemplateSetter.Value = CreateStyleTemplate(context, childTemplateSetter, ToolbarChildItemTemplate.Build);
             toolbarChildStyle.Setters.Add(childTemplateSetter);
             context.PopParent();
             rootStyles.Add(toolbarChildStyle);

@@ -14,13 +14,13 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class BaseDarkTheme
     {
-        private partial class AccessTextBuilders
+        private partial class ToolbarItemTemplate
         {
             /// <summary>
             /// Builds a text element for a data template; the text comes from the data item itself,
             /// and access-key markers in it are handled by AccessText.
             /// </summary>
-            internal class AccessTextFactory
+            internal class AccessTextTemplate
             {
                 public static object Build(IServiceProvider serviceProvider)
                 {
@@ -39,7 +39,7 @@ namespace CompiledAvaloniaXaml
         /// Builds the ToolbarItem control template: icon in the star column, drop-down arrow in the
         /// auto column, plus a popup for sub-items.
         /// </summary>
-        private class BorderTemplateFactory
+        private class ToolbarChildItemTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {

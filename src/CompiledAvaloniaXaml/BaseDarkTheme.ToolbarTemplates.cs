@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
         /// Builds the toolbar template: a border carrying the control's background, brush,
         /// thickness and padding, around the presenter of its items.
         /// </summary>
-        private class ToolbarBuilder
+        private class ToolbarTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {
@@ -142,7 +142,7 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private partial class AccessTextBuilders
+        private partial class ToolbarItemTemplate
         {
             /// <summary>
             /// Builds one toolbar item: an icon, a string-aware header and a pop-out submenu that
@@ -215,7 +215,7 @@ namespace CompiledAvaloniaXaml
                 // The header content is built anew from this factory each time the template is
                 // applied. Only string headers match DataType string, and other header values do
                 // not use this template.
-                headerTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(AccessTextFactory.Build), context);
+                headerTemplate.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(AccessTextTemplate.Build), context);
                 context.PopParent();
                 header.DataTemplates.Add(headerTemplate);
                 context.PopParent();

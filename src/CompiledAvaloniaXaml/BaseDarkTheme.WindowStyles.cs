@@ -118,7 +118,7 @@ namespace CompiledAvaloniaXaml
                         global::Avalonia.Markup.Xaml.Templates.ControlTemplate obj73 = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
                         var objCast72 = obj73;
                         context.PushParent(objCast72);
-                        objCast72.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.WindowStylesBuilder.Build), context);
+                        objCast72.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.WindowTemplate.Build), context);
                         context.PopParent();
                         global::Avalonia.Markup.Xaml.Templates.ControlTemplate objCast75 = obj73;
                         objCast68.Value = objCast75;
@@ -152,7 +152,7 @@ namespace CompiledAvaloniaXaml
                         global::Avalonia.Markup.Xaml.Templates.Template obj86 = new global::Avalonia.Markup.Xaml.Templates.Template();
                         var objCast85 = obj86;
                         context.PushParent(objCast85);
-                        objCast85.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.FillRectangleStyleBuilder.Build), context);
+                        objCast85.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.MinimiseIconTemplate.Build), context);
                         context.PopParent();
                         global::Avalonia.Markup.Xaml.Templates.Template objCast88 = obj86;
                         objCast81.Value = objCast88;
@@ -182,7 +182,7 @@ namespace CompiledAvaloniaXaml
                         global::Avalonia.Markup.Xaml.Templates.Template obj99 = new global::Avalonia.Markup.Xaml.Templates.Template();
                         var objCast98 = obj99;
                         context.PushParent(objCast98);
-                        objCast98.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.StrokeRectanglePanelBuilder.Build), context);
+                        objCast98.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.MaximiseIconTemplate.Build), context);
                         context.PopParent();
                         global::Avalonia.Markup.Xaml.Templates.Template objCast101 = obj99;
                         objCast94.Value = objCast101;
@@ -214,7 +214,7 @@ namespace CompiledAvaloniaXaml
                         global::Avalonia.Markup.Xaml.Templates.Template obj112 = new global::Avalonia.Markup.Xaml.Templates.Template();
                         var objCast111 = obj112;
                         context.PushParent(objCast111);
-                        objCast111.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.RectangleStackPanelBuilder.Build), context);
+                        objCast111.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.RestoreIconTemplate.Build), context);
                         context.PopParent();
                         global::Avalonia.Markup.Xaml.Templates.Template objCast114 = obj112;
                         objCast107.Value = objCast114;
@@ -243,7 +243,7 @@ namespace CompiledAvaloniaXaml
                         global::Avalonia.Markup.Xaml.Templates.Template obj125 = new global::Avalonia.Markup.Xaml.Templates.Template();
                         var objCast124 = obj125;
                         context.PushParent(objCast124);
-                        objCast124.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.PathStackPanelBuilder.Build), context);
+                        objCast124.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.BaseDarkTheme.CloseIconTemplate.Build), context);
                         context.PopParent();
                         global::Avalonia.Markup.Xaml.Templates.Template objCast127 = obj125;
                         objCast120.Value = objCast127;

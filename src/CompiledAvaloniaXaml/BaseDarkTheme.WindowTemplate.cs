@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
         /// Builds the window template tree and returns its root Border. Named parts are looked up
         /// by name, so renaming any of them breaks whatever finds them.
         /// </summary>
-        private class WindowStylesBuilder
+        private class WindowTemplate
         {
             /// <summary>
             /// Sets the name and, when a scope is given, registers the element so it can be found

@@ -78,7 +78,7 @@ namespace CompiledAvaloniaXaml
             checkBoxStyle.Setters.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = Thickness.Parse("4,0,0,0") });
             checkBoxStyle.Setters.Add(new Setter { Property = ContentControl.VerticalContentAlignmentProperty, Value = VerticalAlignment.Center });
             checkBoxStyle.Setters.Add(new Setter { Property = ContentControl.HorizontalContentAlignmentProperty, Value = HorizontalAlignment.Left });
-            checkBoxStyle.Setters.Add(CreateTemplateSetter(context, CheckBoxTemplateFactory.Build));
+            checkBoxStyle.Setters.Add(CreateTemplateSetter(context, CheckBoxTemplate.Build));
             context.PopParent();
             styles.Add(checkBoxStyle);
 
@@ -149,7 +149,7 @@ namespace CompiledAvaloniaXaml
             itemStyle.Setters.Add(new Setter { Property = TemplatedControl.PaddingProperty, Value = Thickness.Parse("2") });
             itemStyle.Setters.Add(new Setter { Property = Layoutable.HorizontalAlignmentProperty, Value = HorizontalAlignment.Stretch });
             itemStyle.Setters.Add(new Setter { Property = ContentControl.HorizontalContentAlignmentProperty, Value = HorizontalAlignment.Left });
-            itemStyle.Setters.Add(CreateTemplateSetter(context, ComboBoxItemTemplateFactory.Build));
+            itemStyle.Setters.Add(CreateTemplateSetter(context, ComboBoxItemTemplate.Build));
             context.PopParent();
             styles.Add(itemStyle);
 
@@ -206,7 +206,7 @@ namespace CompiledAvaloniaXaml
             // Layout rounding snaps sizes and positions to whole pixels, so borders do not come
             // out blurred.
             windowStyle.Setters.Add(new Setter { Property = Layoutable.UseLayoutRoundingProperty, Value = true });
-            windowStyle.Setters.Add(CreateTemplateSetter(context, DialogStylesBuilder.Build));
+            windowStyle.Setters.Add(CreateTemplateSetter(context, DialogTemplate.Build));
             context.PopParent();
             styles.Add(windowStyle);
 
