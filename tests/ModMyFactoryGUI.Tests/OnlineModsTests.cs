@@ -1,6 +1,5 @@
 using ModMyFactoryGUI.Mods;
 using ModMyFactoryGUI.ViewModels;
-using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +8,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reactive.Linq;
-using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
@@ -113,8 +111,18 @@ namespace ModMyFactoryGUI.Tests
             response.Close();
         }
 
-        static Task Idle(MainWindowViewModel window)
-            => window.Downloads.WhenAnyValue(d => d.Current).FirstAsync(mod => mod is null).Timeout(TimeSpan.FromSeconds(20)).ToTask();
+        /// <summary>
+        /// Waits until the queue is idle. It polls: the queue sets Current on a worker thread, and a
+        /// change between reading Current and subscribing to it would be missed.
+        /// </summary>
+        static async Task Idle(MainWindowViewModel window)
+        {
+            for (var waited = 0; window.Downloads.Current is not null; waited += 10)
+            {
+                if (waited > 20000) throw new TimeoutException();
+                await Task.Delay(10);
+            }
+        }
 
         [Fact]
         public async Task ListLoadsAndQueuedDownloadsRunOneAfterTheOther()
