@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateBaseDarkTheme(IServiceProvider serviceProvider, Style style)
         {
             var context = new XamlIlContext.Context<Style>(serviceProvider, new object[] { BaseDarkNamespaceInfo.Singleton },
-                "avares://ModMyFactoryGUI/bin/Debug/netcoreapp3.0/themes/BaseDark.xaml");
+                "avares://ModMyFactoryGUI/themes/BaseDark.xaml");
             context.RootObject = style;
             context.IntermediateRoot = style;
             context.PushParent(style);

@@ -15,9 +15,9 @@ namespace CompiledAvaloniaXaml
         /// ResourceDictionary.Add throws on a duplicate key, so calling this twice on the same
         /// style, or reusing any key below, fails partway through.
         /// </summary>
-        public static void PopulateThemeResources2(IServiceProvider serviceProvider, Style rootOfLoad)
+        public static void PopulateBaseLightTheme(IServiceProvider serviceProvider, Style rootOfLoad)
         {
-            var context = new XamlIlContext.Context<Style>(serviceProvider, new object[] { BaseLightNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/bin/Release/netcoreapp3.0/win-x64/themes/BaseLight.xaml");
+            var context = new XamlIlContext.Context<Style>(serviceProvider, new object[] { BaseLightNamespaceInfo.Singleton }, "avares://ModMyFactoryGUI/themes/BaseLight.xaml");
             // The context must treat the style as both the root and the current parent so that
             // resource lookups made while loading start from rootOfLoad.
             context.RootObject = rootOfLoad;

@@ -90,8 +90,8 @@ namespace CompiledAvaloniaXaml {
         }
 
         private class VerticalScrollBarTemplate {
-            public static object Build(IServiceProvider per) {
-                XamlIlContext.Context<Styles> ctx = CreateContext(per);
+            public static object Build(IServiceProvider serviceProvider) {
+                XamlIlContext.Context<Styles> ctx = CreateContext(serviceProvider);
                 var root = new Border();
                 ctx.IntermediateRoot = root;
                 ((ISupportInitialize)root).BeginInit();
@@ -152,8 +152,8 @@ namespace CompiledAvaloniaXaml {
         }
 
         private class HorizontalScrollBarTemplate {
-            public static object Build(IServiceProvider per) {
-                XamlIlContext.Context<Styles> ctx = CreateContext(per);
+            public static object Build(IServiceProvider serviceProvider) {
+                XamlIlContext.Context<Styles> ctx = CreateContext(serviceProvider);
                 var root = new Border();
                 ctx.IntermediateRoot = root;
                 ((ISupportInitialize)root).BeginInit();
@@ -215,8 +215,8 @@ namespace CompiledAvaloniaXaml {
         }
 
         private class ScrollBarBackgroundTemplate {
-            public static object Build(IServiceProvider per) {
-                XamlIlContext.Context<Styles> ctx = CreateContext(per);
+            public static object Build(IServiceProvider serviceProvider) {
+                XamlIlContext.Context<Styles> ctx = CreateContext(serviceProvider);
                 var root = new Border();
                 ctx.IntermediateRoot = root;
                 ((ISupportInitialize)root).BeginInit();
@@ -227,8 +227,8 @@ namespace CompiledAvaloniaXaml {
         }
 
         private class ScrollBarBorderTemplate {
-            public static object Build(IServiceProvider per) {
-                XamlIlContext.Context<Styles> ctx = CreateContext(per);
+            public static object Build(IServiceProvider serviceProvider) {
+                XamlIlContext.Context<Styles> ctx = CreateContext(serviceProvider);
                 var root = new Border();
                 ctx.IntermediateRoot = root;
                 ((ISupportInitialize)root).BeginInit();

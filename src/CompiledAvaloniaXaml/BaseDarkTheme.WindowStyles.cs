@@ -12,7 +12,7 @@ namespace CompiledAvaloniaXaml
         /// they are declared in the markup. PushParent and PopParent calls must stay balanced,
         /// because markup extensions read the parent stack while they resolve resources.
         /// </summary>
-        public static void PopulateStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
+        public static void PopulateWindowStyles(global::System.IServiceProvider sp, global::Avalonia.Styling.Styles obj)
         {
             // The context carries the service provider, the root object and the resource URI.
             // Markup extensions use it to find resources and parents while the styles are built.
@@ -296,10 +296,10 @@ namespace CompiledAvaloniaXaml
         /// Builds a new, independent Styles collection each time it is called. Callers that need a
         /// shared instance must cache the result themselves.
         /// </summary>
-        public static global::Avalonia.Styling.Styles CreateStyles(global::System.IServiceProvider sp)
+        public static global::Avalonia.Styling.Styles CreateWindowStyles(global::System.IServiceProvider sp)
         {
             var ob = new global::Avalonia.Styling.Styles();
-            PopulateStyles(sp, ob);
+            PopulateWindowStyles(sp, ob);
             return ob;
         }
     }

@@ -37,7 +37,7 @@ namespace ModMyFactoryGUI
             new Dictionary<string, Action<IServiceProvider, Style>>
             {
                 [DefaultTheme] = BaseDarkTheme.PopulateBaseDarkTheme,
-                ["Light"] = BaseDarkTheme.PopulateThemeResources2,
+                ["Light"] = BaseDarkTheme.PopulateBaseLightTheme,
             };
 
         public string CurrentTheme { get; private set; }
@@ -76,7 +76,7 @@ namespace ModMyFactoryGUI
             Styles.Add(BaseDarkTheme.CreateTextBoxStyles(null));
             Styles.Add(BaseDarkTheme.CreateToolbarStyles(null));
             Styles.Add(BaseDarkTheme.CreateToolbarItemStyles(null));
-            Styles.Add(BaseDarkTheme.CreateStyles(null));
+            Styles.Add(BaseDarkTheme.CreateWindowStyles(null));
 
             Styles.Add(TextBlockStyle("muted", new Setter(TextBlock.ForegroundProperty, new DynamicResourceExtension("ThemeForegroundLowBrush"))));
             Styles.Add(TextBlockStyle("h1", new Setter(TextBlock.FontSizeProperty, new DynamicResourceExtension("FontSizeLarge")),
