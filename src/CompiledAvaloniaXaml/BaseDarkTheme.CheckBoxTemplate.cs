@@ -63,7 +63,6 @@ namespace CompiledAvaloniaXaml
         var objb = (Avalonia.Controls.Border)(new global::Avalonia.Controls.Border()); 
         ((global::System.ComponentModel.ISupportInitialize)(objb)).BeginInit();
         var obj1 = (Control)objb;
-        obj1 = (Control)(obj1);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj1);
         { var parent = objb;
         ctx.PushParent(parent);    { var prop2 = "border";
@@ -109,7 +108,6 @@ namespace CompiledAvaloniaXaml
         var objd = (Avalonia.Controls.Shapes.Path)(new global::Avalonia.Controls.Shapes.Path()); 
         ((global::System.ComponentModel.ISupportInitialize)(objd)).BeginInit();
         var obj5 = (Control)objd;
-        obj5 = (Control)(obj5);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj5);
         { var parent2 = objd;
         ctx.PushParent(parent2);
@@ -156,7 +154,6 @@ namespace CompiledAvaloniaXaml
         var obje = (Avalonia.Controls.Shapes.Path)(new global::Avalonia.Controls.Shapes.Path()); 
         ((global::System.ComponentModel.ISupportInitialize)(obje)).BeginInit();
         var obj6 = (Control)obje;
-        obj6 = (Control)(obj6);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj6);
         { var parent2 = obje;
         ctx.PushParent(parent2);
@@ -197,7 +194,6 @@ namespace CompiledAvaloniaXaml
         var objf = (Avalonia.Controls.Shapes.Rectangle)(new global::Avalonia.Controls.Shapes.Rectangle()); 
         ((global::System.ComponentModel.ISupportInitialize)(objf)).BeginInit();
         var obj7 = (Control)objf;
-        obj7 = (Control)(obj7);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj7);
         { var parent2 = objf;
         ctx.PushParent(parent2);
@@ -235,7 +231,6 @@ namespace CompiledAvaloniaXaml
         var objg = (Avalonia.Controls.Shapes.Rectangle)(new global::Avalonia.Controls.Shapes.Rectangle()); 
         ((global::System.ComponentModel.ISupportInitialize)(objg)).BeginInit();
         var obj8 = (Control)objg;
-        obj8 = (Control)(obj8);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)objc).Children)).Add(obj8);
         { var parent2 = objg;
         ctx.PushParent(parent2);
@@ -279,7 +274,6 @@ namespace CompiledAvaloniaXaml
         var objh = (Avalonia.Controls.Presenters.ContentPresenter)(new global::Avalonia.Controls.Presenters.ContentPresenter()); 
         ((global::System.ComponentModel.ISupportInitialize)(objh)).BeginInit();
         var obj9 = (Control)objh;
-        obj9 = (Control)(obj9);
         ((Avalonia.Collections.AvaloniaList<Control>)(((Avalonia.Controls.Panel)obj0).Children)).Add(obj9);
         { var parent0 = objh;
         { var name = "PART_ContentPresenter";

@@ -91,7 +91,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb12).BeginInit();
                 global::Avalonia.Controls.Control item1 = vb12;
                 var Child1 = ((global::Avalonia.Controls.Panel)vl6).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child1).Add(item1);
                 var vb13 = obj6;
                 var obj7 = (global::Avalonia.Controls.Grid)vb13;
@@ -116,7 +115,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb15).BeginInit();
                 item1 = vb15;
                 var Child2 = ((global::Avalonia.Controls.Panel)vl8).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child2).Add(item1);
                 var vb16 = obj8;
                 var obj9 = (global::Avalonia.Controls.Grid)vb16;
@@ -138,7 +136,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb19).BeginInit();
                 item1 = vb19;
                 var Child3 = ((global::Avalonia.Controls.Panel)vb18).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child3).Add(item1);
                 var vb20 = obj10;
                 var obj11 = (global::Avalonia.Controls.Grid)vb20;
@@ -154,7 +151,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb22).BeginInit();
                 item1 = vb22;
                 var Child4 = ((global::Avalonia.Controls.Panel)vl11).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child4).Add(item1);
                 var vb23 = obj12;
                 var obj13 = (global::Avalonia.Controls.DockPanel)vb23;
@@ -171,7 +167,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb25).BeginInit();
                 item1 = vb25;
                 var Child5 = ((global::Avalonia.Controls.Panel)vb24).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child5).Add(item1);
                 var vb26 = obj14;
                 var vl13 = obj14;
@@ -191,7 +186,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb28).BeginInit();
                 item1 = vb28;
                 var Child6 = ((global::Avalonia.Controls.Panel)vb27).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child6).Add(item1);
                 var vb29 = obj15;
                 var obj16 = (global::Avalonia.Controls.ContentControl)vb29;
@@ -226,7 +220,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb32).BeginInit();
                 item1 = vb32;
                 var Child7 = ((global::Avalonia.Controls.Panel)vb31).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child7).Add(item1);
                 var vb33 = obj17;
                 var obj18 = (global::Avalonia.Controls.Grid)vb33;
@@ -243,7 +236,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb35).BeginInit();
                 item1 = vb35;
                 var Child8 = ((global::Avalonia.Controls.Panel)vl16).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child8).Add(item1);
                 var vl17 = obj19;
                 obj19.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
@@ -255,7 +247,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb37).BeginInit();
                 item1 = vb37;
                 var Child9 = ((global::Avalonia.Controls.Panel)vl19).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child9).Add(item1);
                 var vb38 = obj20;
                 var vl20 = obj20;
@@ -269,7 +260,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb40).BeginInit();
                 item1 = vb40;
                 var Child10 = ((global::Avalonia.Controls.Panel)vb39).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child10).Add(item1);
                 var vb41 = obj21;
                 var vl21 = obj21;
@@ -283,7 +273,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb43).BeginInit();
                 item1 = vb43;
                 var Child11 = ((global::Avalonia.Controls.Panel)vb42).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child11).Add(item1);
                 var vb44 = obj22;
                 var vl22 = obj22;
@@ -299,7 +288,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb46).BeginInit();
                 item1 = vb46;
                 var Child12 = ((global::Avalonia.Controls.Panel)vb45).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child12).Add(item1);
                 var vb47 = obj23;
                 var obj24 = (global::Avalonia.Controls.TextBlock)vb47;
@@ -343,7 +331,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb49).BeginInit();
                 item1 = vb49;
                 var Child13 = ((global::Avalonia.Controls.Panel)vb48).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child13).Add(item1);
                 var vb50 = obj25;
                 var obj26 = (global::Avalonia.Controls.Grid)vb50;
@@ -356,7 +343,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb52).BeginInit();
                 item1 = vb52;
                 var Child14 = ((global::Avalonia.Controls.Panel)vl27).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child14).Add(item1);
                 var vb53 = obj27;
                 var vb54 = vb53;
@@ -379,7 +365,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb56).BeginInit();
                 item1 = vb56;
                 var Child15 = ((global::Avalonia.Controls.Panel)vb55).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child15).Add(item1);
                 var vb57 = obj28;
                 var obj29 = (global::Avalonia.Controls.Grid)vb57;
@@ -402,7 +387,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb59).BeginInit();
                 item1 = vb59;
                 var Child16 = ((global::Avalonia.Controls.Panel)vb58).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child16).Add(item1);
                 var vb60 = obj30;
                 var obj31 = (global::Avalonia.Controls.Grid)vb60;
@@ -428,7 +412,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb62).BeginInit();
                 item1 = vb62;
                 var Child17 = ((global::Avalonia.Controls.Panel)vb61).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child17).Add(item1);
                 var vb63 = obj32;
                 var obj33 = (global::Avalonia.Controls.Grid)vb63;
@@ -450,7 +433,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb65).BeginInit();
                 item1 = vb65;
                 var Child18 = ((global::Avalonia.Controls.Panel)vb64).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child18).Add(item1);
                 var vb66 = obj34;
                 var obj35 = (global::Avalonia.Controls.Grid)vb66;
@@ -475,7 +457,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb68).BeginInit();
                 item1 = vb68;
                 var Child19 = ((global::Avalonia.Controls.Panel)vb67).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child19).Add(item1);
                 var vb69 = obj36;
                 var obj37 = (global::Avalonia.Controls.Grid)vb69;
@@ -500,7 +481,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb71).BeginInit();
                 item1 = vb71;
                 var Child20 = ((global::Avalonia.Controls.Panel)vb70).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child20).Add(item1);
                 var vb72 = obj38;
                 var obj39 = (global::Avalonia.Controls.Grid)vb72;
@@ -525,7 +505,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb74).BeginInit();
                 item1 = vb74;
                 var Child21 = ((global::Avalonia.Controls.Panel)vb73).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child21).Add(item1);
                 var vb75 = obj40;
                 var obj41 = (global::Avalonia.Controls.Grid)vb75;
@@ -549,7 +528,6 @@ namespace CompiledAvaloniaXaml
                 ((global::System.ComponentModel.ISupportInitialize)vb77).BeginInit();
                 item1 = vb77;
                 var Child22 = ((global::Avalonia.Controls.Panel)vb76).Children;
-                item1 = (global::Avalonia.Controls.Control)(object)item1;
                 ((global::Avalonia.Collections.AvaloniaList<global::Avalonia.Controls.Control>)(object)Child22).Add(item1);
                 var vb78 = obj42;
                 var obj43 = (global::Avalonia.Controls.Grid)vb78;
