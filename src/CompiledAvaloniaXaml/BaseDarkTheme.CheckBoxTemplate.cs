@@ -7,7 +7,6 @@ using Avalonia.Data;
 using Avalonia.Data.Converters;
 using Avalonia.Animation;
 using Avalonia.Animation.Easings;
-using Avalonia.Controls;
 using Avalonia.Controls.Notifications;
 using Avalonia.Media;
 using Avalonia.Styling;
